@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using Microsoft.Phone.Controls;
+using System.Windows.Navigation;
+using PhongThuyWP7.ViewModels;
+using Microsoft.Phone.Shell;
+using DichHocLibs;
+
+namespace PhongThuyWP7
+{
+    public partial class BatTrachView : PhoneApplicationPage
+    {
+        /// <summary>
+        /// One model is shared by every instance of this page, so its data survives leaving and
+        /// returning to the page.
+        /// </summary>
+        private static BatTrachModel viewModel;
+        public static BatTrachModel ViewModel
+        {
+            get
+            {
+                if (viewModel == null)
+                    viewModel = new BatTrachModel();
+
+                return viewModel;
+            }
+        }
+
+        public BatTrachView()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+            base.OnNavigatedTo(e);
+
+            // Only set when nothing else has assigned a context, so an existing one is kept.
+            if (this.DataContext == null)
+                this.DataContext = ViewModel;
+
+            // Each value read from saved state falls back to a default when its key is missing:
+            // today for dates, the first direction, and female for gender.
+            DateTime Birthday = DateTime.Now;
+            object data;
+            PhoneApplicationService.Current.State.TryGetValue(StateNames.NamSinh, out data);
+            if (data != null)
+                Birthday = (DateTime)data;
+
+            Son24Huong Huong = DichHoc.Son24Huong.First.Value;
+            PhoneApplicationService.Current.State.TryGetValue(StateNames.HuongCua, out data);
+            // The saved door direction is an int position in the enumeration order of Son24Huong,
+            // not the direction itself.
+            if (data != null)
+                Huong = DichHoc.Son24Huong.ToList()[(int)data];
+
+            EnumGioiTinh GioiTinh = DichHocLibs.EnumGioiTinh.Nu;
+            PhoneApplicationService.Current.State.TryGetValue(StateNames.GioiTinh, out data);
+            if (data != null)
+                GioiTinh = (DichHocLibs.EnumGioiTinh)data;
+
+            DateTime NamXem = DateTime.Now;
+            PhoneApplicationService.Current.State.TryGetValue(StateNames.NamXemPhongThuyBatTrach, out data);
+            if (data != null)
+                NamXem = (DateTime)data;
+
+            // Runs on every navigation, so the readings always reflect the current saved state.
+            ViewModel.LoadData(Birthday, GioiTinh, Huong, NamXem);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using PhongThuyWP7.ViewModels;
+
+namespace PhongThuyWP7.UserControls
+{
+    public partial class CungDetail : UserControl
+    {
+        /// <summary>
+        /// Palace panel bound to one CungDetailModel given by the caller; no parameterless
+        /// constructor, so it cannot be created from XAML.
+        /// </summary>
+        public CungDetail(CungDetailModel model)
+        {
+            InitializeComponent();
+            this.DataContext = model;
+        }
+    }
+}
