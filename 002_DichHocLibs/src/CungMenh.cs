@@ -1,9 +1,4 @@
 using System.Collections.Generic;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Input;
-using System.Windows.Media.Animation;
 using System.Runtime.Serialization.Json;
 
 namespace DichHocLibs

@@ -29,7 +29,7 @@ namespace DichHocLibs
                 // A list's contents carry no ranking by position. A consumer that only tests
                 // whether a star is present is unaffected by the order, but one that counts
                 // entries sees every listed item, repeats included.
-                ret.Add(EnumChi.Tí, new Dictionary<int, List<EnumSaoTot>>()
+                ret.Add(EnumChi.Tý, new Dictionary<int, List<EnumSaoTot>>()
                 {
                     {1, new List<EnumSaoTot>(){ EnumSaoTot.Sinh_khí, EnumSaoTot.Ích_Hậu, EnumSaoTot.Mẫu_Thương, EnumSaoTot.Đại_Hồng_Sa, EnumSaoTot.Thanh_Long }},
                     {2, new List<EnumSaoTot>(){ EnumSaoTot.Thiên_đức_hợp, EnumSaoTot.Thiên_Quan, EnumSaoTot.Tuế_hợp, EnumSaoTot.Mẫu_Thương, EnumSaoTot.Đại_Hồng_Sa }},
@@ -211,10 +211,10 @@ namespace DichHocLibs
                     {12, new List<EnumSaoTot>() }
                 });
 
-                // The branch is written as EnumChi.Tuat, as declared in the enum. The dictionary
+                // The branch is written as EnumChi.Tuất, as declared in the enum. The dictionary
                 // key is the enum value, so the spelling of the member name has no effect on
                 // lookups.
-                ret.Add(EnumChi.Tuat, new Dictionary<int, List<EnumSaoTot>>()
+                ret.Add(EnumChi.Tuất, new Dictionary<int, List<EnumSaoTot>>()
                 {
                     {1, new List<EnumSaoTot>(){ EnumSaoTot.Thiên_hỷ, EnumSaoTot.Thiên_Quan, EnumSaoTot.Tam_Hợp, EnumSaoTot.Hoàng_Ân }},
                     {2, new List<EnumSaoTot>(){ EnumSaoTot.Minh_tinh, EnumSaoTot.Hoạt_điệu, EnumSaoTot.Lục_Hợp }},

@@ -25,7 +25,7 @@ namespace DichHocLibs
             {
                 return new Dictionary<EnumChi, Dictionary<int, List<EnumSaoXau>>>()
                 {
-                    {EnumChi.Ti,
+                    {EnumChi.Tý,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Cương, EnumSaoXau.Thiên_Ngục_Thiên_Hoả, EnumSaoXau.Tiểu_Hồng_Sa, EnumSaoXau.Phi_Ma_sát, EnumSaoXau.Lỗ_ban_sát}},
@@ -42,7 +42,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Lại, EnumSaoXau.Hoả_tai, EnumSaoXau.Hoàng_Sa, EnumSaoXau.Phủ_đầu_dát, EnumSaoXau.Nguyệt_Kiến_chuyển_sát}}
                         }
                     },
-                    {EnumChi.Suu,
+                    {EnumChi.Sửu,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Hoang_vu, EnumSaoXau.Địa_Tặc, EnumSaoXau.Hoả_tai, EnumSaoXau.Nguyệt_Hư, EnumSaoXau.Tứ_thời_cô_quả}},
@@ -59,7 +59,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Tiểu_Hồng_Sa, EnumSaoXau.Thổ_phủ, EnumSaoXau.Vãng_vong, EnumSaoXau.Chu_tước_hắc_đạo, EnumSaoXau.Không_phòng, EnumSaoXau.Dương_thác, EnumSaoXau.Tam_tang}}
                         }
                     },
-                    {EnumChi.Dan,
+                    {EnumChi.Dần,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Thổ_phủ, EnumSaoXau.Lục_Bất_thành, EnumSaoXau.Vãng_vong, EnumSaoXau.Lôi_công, EnumSaoXau.Dương_thác}},
@@ -76,7 +76,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Kiếp_sát, EnumSaoXau.Hoang_vu, EnumSaoXau.Địa_Tặc}}
                         }
                     },
-                    {EnumChi.Mao,
+                    {EnumChi.Mão,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Chu_tước_hắc_đạo, EnumSaoXau.Nguyệt_Kiến_chuyển_sát}},
@@ -93,7 +93,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Thổ_ôn, EnumSaoXau.Thiên_ôn, EnumSaoXau.Phi_Ma_sát, EnumSaoXau.Quả_tú}}
                         }
                     },
-                    {EnumChi.Thin,
+                    {EnumChi.Thìn,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Thổ_ôn, EnumSaoXau.Thiên_tặc, EnumSaoXau.Cửu_không, EnumSaoXau.Quả_tú, EnumSaoXau.Phủ_đầu_dát, EnumSaoXau.Tam_tang, EnumSaoXau.Không_phòng}},
@@ -110,7 +110,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Tiểu_Hao, EnumSaoXau.Nguyệt_Hư, EnumSaoXau.Băng_tiêu_ngoạ_hãm, EnumSaoXau.Hà_khôi_Cẩu_Giảo, EnumSaoXau.Bạch_hổ, EnumSaoXau.Sát_chủ}}
                         }
                     },
-                    {EnumChi.Ty,
+                    {EnumChi.Tỵ,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Cương, EnumSaoXau.Tiểu_Hồng_Sa, EnumSaoXau.Tiểu_Hao, EnumSaoXau.Hoang_vu, EnumSaoXau.Nguyệt_Hoả_Độc_Hoả, EnumSaoXau.Thần_cách, EnumSaoXau.Băng_tiêu_ngoạ_hãm, EnumSaoXau.Sát_chủ, EnumSaoXau.Nguyệt_Hình, EnumSaoXau.Ngũ_hư}},
@@ -127,7 +127,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Đại_Hao, EnumSaoXau.Cửu_không, EnumSaoXau.Tội_chỉ, EnumSaoXau.Ly_sàng}}
                         }
                     },
-                    {EnumChi.Ngo,
+                    {EnumChi.Ngọ,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Đại_Hao, EnumSaoXau.Hoàng_Sa, EnumSaoXau.Ngũ_Quỹ, EnumSaoXau.Bạch_hổ, EnumSaoXau.Tội_chỉ}},
@@ -144,7 +144,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Hoang_vu, EnumSaoXau.Nguyệt_Hoả_Độc_Hoả}}
                         }
                     },
-                    {EnumChi.Mui,
+                    {EnumChi.Mùi,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Thiên_ôn}},
@@ -161,7 +161,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Nguyệt_phá, EnumSaoXau.Lục_Bất_thành, EnumSaoXau.Thần_cách, EnumSaoXau.Huyền_Vũ}}
                         }
                     },
-                    {EnumChi.Than,
+                    {EnumChi.Thân,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Nguyệt_phá}},
@@ -178,7 +178,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Lôi_công, EnumSaoXau.Thổ_cẩm}}
                         }
                     },
-                    {EnumChi.Dau,
+                    {EnumChi.Dậu,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Lại, EnumSaoXau.Hoang_vu, EnumSaoXau.Nhân_Cách, EnumSaoXau.Huyền_Vũ, EnumSaoXau.Ly_sàng}},
@@ -195,7 +195,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Ngục_Thiên_Hoả, EnumSaoXau.Thụ_tử, EnumSaoXau.Câu_Trận, EnumSaoXau.Cô_thần, EnumSaoXau.Lỗ_ban_sát}}
                         }
                     },
-                    {EnumChi.Tuat,
+                    {EnumChi.Tuất,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Quỷ_khốc, EnumSaoXau.Thụ_tử, EnumSaoXau.Nguyệt_Yếm_đại_hoạ, EnumSaoXau.Cô_thần, EnumSaoXau.Âm_thác}},
@@ -212,7 +212,7 @@ namespace DichHocLibs
                             {12, new List<EnumSaoXau>(){EnumSaoXau.Quỷ_khốc, EnumSaoXau.Thiên_Cương, EnumSaoXau.Địa_phá, EnumSaoXau.Hoang_vu, EnumSaoXau.Ngũ_Quỹ, EnumSaoXau.Nguyệt_Hình, EnumSaoXau.Nguyệt_Hư, EnumSaoXau.Tứ_thời_cô_quả}}
                         }
                     },
-                    {EnumChi.Hoi,
+                    {EnumChi.Hợi,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
                             {1, new List<EnumSaoXau>(){EnumSaoXau.Kiếp_sát, EnumSaoXau.Địa_phá, EnumSaoXau.Hà_khôi_Cẩu_Giảo, EnumSaoXau.Thổ_cẩm}},

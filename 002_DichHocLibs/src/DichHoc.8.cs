@@ -1,15 +1,11 @@
 namespace DichHocLibs
 {
-    using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
-    using System.Windows.Media.Animation;
 
     /// <summary>
     /// Static lookup table for the nine flying stars: every pair of star numbers from one to nine
     /// maps to one fixed Vietnamese text, and no state is kept between calls.
     /// </summary>
-    public class DichHoc
+    public partial class DichHoc
     {
         /// <summary>
         /// Lấy kiết hung cửu phi phi tinh

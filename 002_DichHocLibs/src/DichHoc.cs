@@ -6,7 +6,7 @@ namespace DichHocLibs
     /// <summary>
     /// Holds almanac lookup data as static members, so no instance is needed to read it.
     /// </summary>
-    public class DichHoc
+    public partial class DichHoc
     {
         /// <summary>
         /// Maps a heavenly stem to lunar months 1 to 12, and each month to its auspicious stars.
