@@ -866,7 +866,8 @@ namespace DichHocLibs
     public enum Enum2PhanPhucNgam
     {
         Phản_Ngâm = 0,
-        Phục_Ngâm = 1
+        Phục_Ngâm = 1,
+        CoPhanPhucNgam = 2
     }
     /// <summary>
     /// Has no explicit values, so each member's number is its position in the list. Inserting or

@@ -36,6 +36,8 @@ namespace PhongThuyWP7
 
             // Phone-specific initialization
             InitializePhoneApplication();
+
+            RootFrame.UriMapper = Resources["UriMapper"] as UriMapper;
         }
         #endregion
 

@@ -40,7 +40,7 @@ namespace PhongThuyWP7
             // starting at 0 for Bắc.
             PhoneApplicationService.Current.State[StateNames.HuongCua] = listHuong.SelectedIndex;
             // A null IsChecked counts as not checked and gives Nu.
-            PhoneApplicationService.Current.State[StateNames.GioiTinh] = this.rbtnNam.IsChecked.HasValue && this.rbtnNam.IsChecked.Value ? DichHocLibs.EnumGioiTinh.Nam : DichHocLibs.EnumGioiTinh.Nu;
+            PhoneApplicationService.Current.State[StateNames.GioiTinh] = this.rbtnNam.IsChecked.HasValue && this.rbtnNam.IsChecked.Value ? DichHocLibs.EnumGioiTinh.Nam : DichHocLibs.EnumGioiTinh.Nữ;
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
 using System.Windows.Navigation;
 using PhongThuyWP7.ViewModels;
@@ -53,12 +51,12 @@ namespace PhongThuyWP7
 
             Son24Huong Huong = DichHoc.Son24Huong.First.Value;
             PhoneApplicationService.Current.State.TryGetValue(StateNames.HuongCua, out data);
-            // The saved door direction is an int position in the enumeration order of Son24Huong,
-            // not the direction itself.
+            // The saved door direction is the index of one of the input page's 8 directions (Bắc
+            // first); direction i covers three of the 24 mountains, its middle one at 3 * i + 1.
             if (data != null)
-                Huong = DichHoc.Son24Huong.ToList()[(int)data];
+                Huong = DichHoc.Son24Huong.ToList()[(int)data * 3 + 1];
 
-            EnumGioiTinh GioiTinh = DichHocLibs.EnumGioiTinh.Nu;
+            EnumGioiTinh GioiTinh = DichHocLibs.EnumGioiTinh.Nữ;
             PhoneApplicationService.Current.State.TryGetValue(StateNames.GioiTinh, out data);
             if (data != null)
                 GioiTinh = (DichHocLibs.EnumGioiTinh)data;

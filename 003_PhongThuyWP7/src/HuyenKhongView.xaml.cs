@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
 using PhongThuyWP7.UserControls;
 using PhongThuyWP7.ViewModels;
@@ -106,6 +104,11 @@ namespace PhongThuyWP7
 
         private void ChiTiet_Click(object sender, RoutedEventArgs e)
         {
+            var messageBox = new MessagePrompt();
+            messageBox.Title = AppResources.TinhBan;
+            messageBox.Body = new TinhBanDetail(ViewModel);
+
+            messageBox.Show();
         }
 
         private void txtNam_Click(object sender, RoutedEventArgs e)

@@ -6,7 +6,6 @@ using System.Windows.Navigation;
 using Microsoft.Phone.Controls;
 using Microsoft.Phone.Shell;
 using System.IO.IsolatedStorage;
-using System.Windows.Resources;
 
 namespace PhongThuyWP7
 {

@@ -1,8 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using System.Collections.Generic;
 
 using DichHocLibs;
@@ -18,6 +15,8 @@ namespace PhongThuyWP7.UserControls
         {
             this.DataContext = model;
             InitializeComponent();
+            BindList(listSaoChu);
+            BindList(listSaoKhach);
         }
 
         private void listSaoChu_SelectionChanged(object sender, SelectionChangedEventArgs e)

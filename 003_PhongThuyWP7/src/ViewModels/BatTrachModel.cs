@@ -260,10 +260,9 @@ namespace PhongThuyWP7.ViewModels
             // Depends on CungMenh being set just above.
             BatTrach = new BatTrach(CungMenh.CungPhiBatTrach);
 
-            // A new list is assigned before filling, so the binding gets one change notice for the
-            // list and later Add calls raise none; the view sees the items only if it reads them
-            // after this point.
-            Son24Sao = new List<Son24Sao>();
+            // The list is filled before it is assigned, since Add calls raise no change notice; the
+            // binding gets one notice, for the whole list.
+            var son24Sao = new List<Son24Sao>();
 
             foreach (var pair in DichHoc.ListSonTheo24Sao(huongCua.Huong))
             {
@@ -274,8 +273,9 @@ namespace PhongThuyWP7.ViewModels
                 // table order must match.
                 s24.SaoNghia = DichHoc.Sao24Son[(int)pair.Value];
 
-                Son24Sao.Add(s24);
+                son24Sao.Add(s24);
             }
+            Son24Sao = son24Sao;
 
             // These four positions depend only on the door direction, not on birth year or gender.
             CungPhucDuc = DichHoc.GetViTriPhucDuc(huongCua.Huong);

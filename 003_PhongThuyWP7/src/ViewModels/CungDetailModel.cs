@@ -146,9 +146,9 @@ namespace PhongThuyWP7.ViewModels
                 // Empty result when the palace's direction is neither the sitting nor the facing
                 // of the chart.
                 if (TinhBan.Toa.Huong == Huong)
-                    result = Enum2ToaHuong.Toa.ToString();
+                    result = Enum2ToaHuong.Tọa.ToString();
                 else if (TinhBan.Huong.Huong == Huong)
-                    result = Enum2ToaHuong.Huong.ToString();
+                    result = Enum2ToaHuong.Hướng.ToString();
                 return result;
             }
         }
@@ -263,11 +263,11 @@ namespace PhongThuyWP7.ViewModels
                 {
                     if (Math.Abs(cungNhaXayHuong - DiaBan) == 5)
                     {
-                        return Enum2ThanhMon.ChanThanhMon;
+                        return Enum2ThanhMon.Thành_Môn_Chính;
                     }
                     else
                     {
-                        return Enum2ThanhMon.AOThanhMon;
+                        return Enum2ThanhMon.Thành_Môn_Phụ;
                     }
                 }
                 return null;
@@ -369,7 +369,7 @@ namespace PhongThuyWP7.ViewModels
             {
                 // Argument order depends on the side: the sitting star goes first only for the
                 // sitting palace, otherwise the facing star goes first.
-                if (ThuocToaHuong == Enum2ToaHuong.Toa.ToString())
+                if (ThuocToaHuong == Enum2ToaHuong.Tọa.ToString())
                 {
                     return DichHocLibs.DichHoc.GetCuuTinhDoanLuoc(SonTinh.CuuTinh.SoLacThu, HuongTinh.CuuTinh.SoLacThu);
                 }
