@@ -92,6 +92,8 @@ namespace CloudLunarCalendar
 
             // Phone-specific initialization
             InitializePhoneApplication();
+
+            RootFrame.UriMapper = Resources["UriMapper"] as UriMapper;
         }
 
         // Code to execute when the application is launching (eg, from Start)

@@ -11,10 +11,16 @@ using Microsoft.Phone.Controls.Primitives;
 
 namespace Microsoft.Phone.Controls
 {
+    /// <summary>Shows its first item once loaded.</summary>
     public class Pivot : Selector
     {
         public object Title { get; set; }
-        internal override bool SelectsFirst { get { return true; } }
+
+        internal override void OnLoaded()
+        {
+            if (SelectedIndex < 0 && ItemList.Count > 0)
+                SelectedIndex = 0;
+        }
     }
 
     public class PivotItem : ContentControl

@@ -70,12 +70,19 @@ namespace System.Windows.Data
             object value = binding.Source ?? target.DataContext;
             if (value == null)
                 return;
-            foreach (var segment in Segments)
+            try
             {
-                Subscribe(value, segment);
-                value = GetMember(value, segment);
-                if (value == null)
-                    break;
+                foreach (var segment in Segments)
+                {
+                    Subscribe(value, segment);
+                    value = GetMember(value, segment);
+                    if (value == null)
+                        break;
+                }
+            }
+            catch (TargetInvocationException)
+            {
+                return;
             }
 
             var property = TargetProperty;

@@ -229,9 +229,12 @@ namespace System.Windows
         {
             foreach (var child in LogicalChildren.ToList())
                 child.RaiseLoaded();
+            OnLoaded();
             if (Loaded != null)
                 Loaded(this, new RoutedEventArgs { OriginalSource = this });
         }
+
+        internal virtual void OnLoaded() { }
 
         /// <summary>Raises BindingValidationError here and on each parent in turn.</summary>
         internal void RaiseBindingValidationError(ValidationErrorEventArgs e)

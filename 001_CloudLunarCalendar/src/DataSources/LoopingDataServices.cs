@@ -106,7 +106,7 @@ namespace CloudLunarCalendar.DataSources
                 var loopData = new LoopingData
                 {
                     Number = i,
-                    Name = " "
+                    Name = i.ToString()
                 };
                 daysData.Add(loopData);
             }

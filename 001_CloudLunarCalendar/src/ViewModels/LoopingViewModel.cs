@@ -205,8 +205,8 @@ namespace CloudLunarCalendar.ViewModels
             Months = LoopingDataServices.Months(SelectedYear.Number);
             int monthSelectedIndex = ld.Month - 1;
             // A leap month sits right after its regular month in the list, so the index moves one
-            // further.
-            if (ld.Leap != 0) monthSelectedIndex++;
+            // further when today is in the leap month or after it.
+            if (ld.Leap != 0 || Months[monthSelectedIndex].Number != ld.Month) monthSelectedIndex++;
             SelectedMonth = Months[monthSelectedIndex];
 
             Days = LoopingDataServices.Days(SelectedYear, SelectedMonth);
