@@ -33,7 +33,6 @@ namespace Microsoft.Live
         }
         public LiveConnectSessionStatus Status { get; private set; }
         public LiveConnectSession Session { get; private set; }
-        public Exception Error { get; private set; }
     }
 
     public class LiveOperationCompletedEventArgs : EventArgs

@@ -27,7 +27,6 @@ namespace Microsoft.Phone.UserData
         public DateTime EndTime { get; internal set; }
         public string Location { get; internal set; }
         public string Details { get; internal set; }
-        public Account Account { get; internal set; }
 
         public override string ToString()
         {
@@ -38,9 +37,6 @@ namespace Microsoft.Phone.UserData
     public class AppointmentsSearchEventArgs : EventArgs
     {
         public IEnumerable<Appointment> Results { get; internal set; }
-        public DateTime StartTimeInclusive { get; internal set; }
-        public DateTime EndTimeInclusive { get; internal set; }
-        public object State { get; internal set; }
     }
 
     public class Appointments
@@ -51,7 +47,7 @@ namespace Microsoft.Phone.UserData
 
         public IEnumerable<Account> Accounts
         {
-            get { return Read().Select(a => a.Account.Name).Distinct().Select(ToAccount).ToList(); }
+            get { return ReadLines().Select(f => f.Length > 5 && f[5].Length > 0 ? f[5] : "Phone").Distinct().Select(ToAccount).ToList(); }
         }
 
         /// <summary>The appointments that start in [start, end], earliest first, at most maximumItems.</summary>
@@ -62,13 +58,7 @@ namespace Microsoft.Phone.UserData
             Dispatcher.Current.BeginInvoke(() =>
             {
                 if (SearchCompleted != null)
-                    SearchCompleted(this, new AppointmentsSearchEventArgs
-                    {
-                        Results = results,
-                        StartTimeInclusive = startTimeInclusive,
-                        EndTimeInclusive = endTimeInclusive,
-                        State = state
-                    });
+                    SearchCompleted(this, new AppointmentsSearchEventArgs { Results = results });
             });
         }
 
@@ -77,27 +67,25 @@ namespace Microsoft.Phone.UserData
             get { return Path.Combine(Device.Folder, "calendar.txt"); }
         }
 
-        private static List<Appointment> Read()
+        /// <summary>The store's lines, each split into its trimmed fields.</summary>
+        private static IEnumerable<string[]> ReadLines()
         {
-            var list = new List<Appointment>();
             if (!File.Exists(StorePath))
-                return list;
-            foreach (var line in File.ReadAllLines(StorePath))
+                return new string[0][];
+            return File.ReadAllLines(StorePath).Where(l => l.Trim().Length > 0 && !l.TrimStart().StartsWith("#"))
+                .Select(l => l.Split('|').Select(f => f.Trim()).ToArray()).ToList();
+        }
+
+        private static IEnumerable<Appointment> Read()
+        {
+            return ReadLines().Select(f => new Appointment
             {
-                if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#"))
-                    continue;
-                var f = line.Split('|').Select(s => s.Trim()).ToArray();
-                list.Add(new Appointment
-                {
-                    StartTime = DateTime.ParseExact(f[0], TimeFormat, CultureInfo.InvariantCulture),
-                    EndTime = DateTime.ParseExact(f[1], TimeFormat, CultureInfo.InvariantCulture),
-                    Subject = f[2],
-                    Location = f.Length > 3 ? f[3] : "",
-                    Details = f.Length > 4 ? f[4] : "",
-                    Account = ToAccount(f.Length > 5 && f[5].Length > 0 ? f[5] : "Phone")
-                });
-            }
-            return list;
+                StartTime = DateTime.ParseExact(f[0], TimeFormat, CultureInfo.InvariantCulture),
+                EndTime = DateTime.ParseExact(f[1], TimeFormat, CultureInfo.InvariantCulture),
+                Subject = f[2],
+                Location = f.Length > 3 ? f[3] : "",
+                Details = f.Length > 4 ? f[4] : ""
+            });
         }
 
         private static Account ToAccount(string name)

@@ -72,21 +72,6 @@ namespace System.Windows.Controls
         public Orientation Orientation { get; set; }
     }
 
-    public class Border : FrameworkElement
-    {
-        private UIElement child;
-        public UIElement Child
-        {
-            get { return child; }
-            set { child = value; Attach(value); }
-        }
-
-        internal override IEnumerable<FrameworkElement> LogicalChildren
-        {
-            get { return child is FrameworkElement ? new[] { (FrameworkElement)child } : Enumerable.Empty<FrameworkElement>(); }
-        }
-    }
-
     public class TextBlock : FrameworkElement
     {
         public string Text { get; set; }
@@ -373,7 +358,6 @@ namespace System.Windows.Media
     public struct Color
     {
         public byte A, R, G, B;
-        public override string ToString() { return "#" + A.ToString("X2") + R.ToString("X2") + G.ToString("X2") + B.ToString("X2"); }
     }
 
     public static class Colors

@@ -15,13 +15,10 @@ namespace System.Windows.Data
         object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture);
     }
 
-    public enum BindingMode { OneWay, OneTime, TwoWay }
+    public enum BindingMode { OneWay, TwoWay }
 
     public class Binding
     {
-        public Binding() { }
-        public Binding(string path) { Path = path; }
-
         public string Path { get; set; }
         public BindingMode Mode { get; set; }
         public IValueConverter Converter { get; set; }

@@ -60,7 +60,6 @@ namespace System.Windows
 
     public class PropertyMetadata
     {
-        public PropertyMetadata(object defaultValue) : this(defaultValue, null) { }
         public PropertyMetadata(object defaultValue, PropertyChangedCallback propertyChangedCallback)
         {
             DefaultValue = defaultValue;
@@ -77,7 +76,7 @@ namespace System.Windows
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
         {
-            return new DependencyProperty { Name = name, Metadata = typeMetadata ?? new PropertyMetadata(null) };
+            return new DependencyProperty { Name = name, Metadata = typeMetadata ?? new PropertyMetadata(null, null) };
         }
     }
 
@@ -182,11 +181,6 @@ namespace System.Windows
             return null;
         }
 
-        public BindingExpression SetBinding(DependencyProperty dp, Binding binding)
-        {
-            return SetBinding(dp.Name, binding);
-        }
-
         public BindingExpression GetBindingExpression(DependencyProperty dp)
         {
             return Bindings.FirstOrDefault(b => b.Property == dp.Name);
@@ -273,11 +267,6 @@ namespace System.Windows.Threading
         public void BeginInvoke(Action a)
         {
             queue.Enqueue(a);
-        }
-
-        public void BeginInvoke(Delegate d, params object[] args)
-        {
-            queue.Enqueue(() => d.DynamicInvoke(args));
         }
 
         /// <summary>Runs what is queued, including what the run queues, until the queue is empty.</summary>

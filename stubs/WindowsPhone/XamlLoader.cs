@@ -197,8 +197,6 @@ namespace System.Windows
                 ((ContentControl)target).Content = value;
             else if (target is UserControl)
                 ((UserControl)target).Content = (UIElement)value;
-            else if (target is Border)
-                ((Border)target).Child = (UIElement)value;
             else if (target is Microsoft.Phone.Shell.ApplicationBar)
                 ((Microsoft.Phone.Shell.ApplicationBar)target).Buttons.Add(value);
             else if (target is Navigation.UriMapper)
