@@ -9,24 +9,27 @@ namespace Tests.Calendar
 {
     public class EventTests
     {
-        [Fact]
-        public void SaveRepeatsTheEventMonthlyByLunarDate()
+        [Theory]
+        [InlineData(0, 1)]
+        [InlineData(1, 13)]
+        [InlineData(2, 13)]
+        public void SaveRepeatsTheEventByLunarMonthOrYear(int occurs, int count)
         {
             var phone = PhoneRun.Start("CloudLunarCalendar");
             phone.Run("tap add", "tap signInButton", "type txtSubject Giỗ ông", "pick startDate 2025-01-29",
-                "pick startTime 09:00", "pick howLongList 2", "pick listOccurs 1");
+                "pick startTime 09:00", "pick howLongList 2", "pick listOccurs " + occurs);
             Assert.Contains("startAmLich: 1/1/2025 (AL)", phone.Screen);
             Assert.Contains("==== MainPage ====", phone.Run("tap save"));
 
             var stored = File.ReadAllLines(Path.Combine(phone.DeviceFolder, "calendar.txt"));
-            Assert.Equal(13, stored.Length);
-            for (int i = 0; i < 13; i++)
+            Assert.Equal(count, stored.Length);
+            for (int i = 0; i < count; i++)
             {
-                int[] solar = LunarDate.ConvertLunar2Solar(1, i % 12 + 1, 2025 + i / 12, 0, 7);
+                int[] solar = occurs == 1 ? LunarDate.ConvertLunar2Solar(1, i % 12 + 1, 2025 + i / 12, 0, 7) : LunarDate.ConvertLunar2Solar(1, 1, 2025 + i, 0, 7);
                 var start = new DateTime(solar[2], solar[1], solar[0], 9, 0, 0);
                 Assert.Equal(start.ToString("yyyy-MM-dd HH:mm") + " | " + start.AddHours(1).ToString("yyyy-MM-dd HH:mm") + " | Giỗ ông |  | (No Note) | WindowsLive", stored[i]);
             }
-            Assert.Equal(13, File.ReadAllText(Path.Combine(phone.DeviceFolder, "live", "events.json")).Split("\"id\"").Length - 1);
+            Assert.Equal(count, File.ReadAllText(Path.Combine(phone.DeviceFolder, "live", "events.json")).Split("\"id\"").Length - 1);
         }
 
         [Fact]
