@@ -171,9 +171,9 @@ namespace System.Windows
 
         public object FindName(string name)
         {
-            for (DependencyObject e = this; e != null; e = (e as FrameworkElement) == null ? null : ((FrameworkElement)e).Parent)
+            for (var e = this; e != null; e = e.Parent as FrameworkElement)
             {
-                var scope = ((FrameworkElement)e).NameScope;
+                var scope = e.NameScope;
                 object found;
                 if (scope != null && scope.TryGetValue(name, out found))
                     return found;
