@@ -438,21 +438,36 @@ namespace PhoneHost
             return value.HasValue ? value.Value.ToString(format) : "(none)";
         }
 
-        /// <summary>The wheel's selected item between its neighbours, each as its template shows it.</summary>
+        /// <summary>
+        /// The wheel's items as its template shows them, each with the number of items a pick turns
+        /// to reach it: all of a short wheel, the selected one's neighbours on a long one.
+        /// </summary>
         private static string Wheel(LoopingSelector wheel)
         {
             var source = wheel.DataSource;
             if (source == null || source.SelectedItem == null)
                 return "(empty)";
-            Func<object, string> show = item =>
-            {
-                if (wheel.ItemTemplate == null)
-                    return item == null ? "" : item.ToString();
-                var element = wheel.ItemTemplate.LoadContent() as FrameworkElement;
-                element.DataContext = item;
-                return Inline(element);
-            };
-            return show(source.GetPrevious(source.SelectedItem)) + " | [" + show(source.SelectedItem) + "] | " + show(source.GetNext(source.SelectedItem));
+            int count = 1;
+            for (object item = source.GetNext(source.SelectedItem); count <= 40 && item != null && !Equals(item, source.SelectedItem); item = source.GetNext(item))
+                count++;
+            int before = count <= 40 ? (count - 1) / 2 : 3, after = count <= 40 ? count / 2 : 3;
+            var shown = new List<string>();
+            object previous = source.SelectedItem, next = source.SelectedItem;
+            for (int i = 1; i <= before; i++)
+                shown.Insert(0, "-" + i + " " + Show(wheel, previous = source.GetPrevious(previous)));
+            shown.Add("[" + Show(wheel, source.SelectedItem) + "]");
+            for (int i = 1; i <= after; i++)
+                shown.Add("+" + i + " " + Show(wheel, next = source.GetNext(next)));
+            return string.Join(" | ", shown);
+        }
+
+        private static string Show(LoopingSelector wheel, object item)
+        {
+            if (wheel.ItemTemplate == null || item == null)
+                return item == null ? "" : item.ToString();
+            var element = (FrameworkElement)wheel.ItemTemplate.LoadContent();
+            element.DataContext = item;
+            return Inline(element);
         }
 
         private static void RenderList(FrameworkElement list, int depth, string path, string name, StringBuilder sb)

@@ -54,8 +54,9 @@ namespace Tests.Calendar
             int days = LoopingDataServices.Days(new LoopingData { Number = 2025 }, months[0]).Count;
             phone.Run("pick yearSelector " + (2025 - today.Year), "pick monthSelector " + (months.Count - month),
                 "pick daySelector " + (1 - (today.Day <= days ? today.Day : 1)));
-            Assert.Contains("monthSelector: Th. Chạp | [Th. Giêng] | Th. Hai", phone.Screen);
-            Assert.Contains("daySelector: " + days + " | [1] | 2", phone.Screen);
+            Assert.Contains("| [Th. Giêng] |", phone.Screen);
+            Assert.Contains("| +5 Th. Sáu | +6 Th. Sáu(N)", phone.Screen);
+            Assert.Contains("| -1 " + days + " | [1] | +1 2 |", phone.Screen);
 
             string screen = phone.Run("tap ok");
             Assert.Contains("startDate: 2025-01-29", screen);
