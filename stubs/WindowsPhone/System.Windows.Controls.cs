@@ -99,7 +99,7 @@ namespace System.Windows.Controls
 
         internal override IEnumerable<FrameworkElement> LogicalChildren
         {
-            get { return content is FrameworkElement ? new[] { (FrameworkElement)content } : Enumerable.Empty<FrameworkElement>(); }
+            get { return ChildrenOf(content); }
         }
     }
 
@@ -142,7 +142,7 @@ namespace System.Windows.Controls
 
         internal override IEnumerable<FrameworkElement> LogicalChildren
         {
-            get { return content is FrameworkElement ? new[] { (FrameworkElement)content } : Enumerable.Empty<FrameworkElement>(); }
+            get { return ChildrenOf(content); }
         }
     }
 

@@ -200,6 +200,12 @@ namespace System.Windows
             get { return Enumerable.Empty<FrameworkElement>(); }
         }
 
+        /// <summary>A single content as a list of logical children (none unless it is an element).</summary>
+        internal static IEnumerable<FrameworkElement> ChildrenOf(object content)
+        {
+            return content is FrameworkElement ? new[] { (FrameworkElement)content } : Enumerable.Empty<FrameworkElement>();
+        }
+
         /// <summary>Makes child a logical child of this element, so it inherits the DataContext.</summary>
         internal void Attach(object child)
         {
