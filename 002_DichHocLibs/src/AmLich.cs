@@ -62,7 +62,8 @@ namespace DichHocLibs
                 dic.Add(EnumTietKhi.Tiểu_thử, EnumChi.Mùi);
                 dic.Add(EnumTietKhi.Lập_thu, EnumChi.Thân);
                 dic.Add(EnumTietKhi.Bạch_lộ, EnumChi.Dậu);
-                dic.Add(EnumTietKhi.Lập_đông, EnumChi.Tuất);
+                dic.Add(EnumTietKhi.Hàn_lộ, EnumChi.Tuất);
+                dic.Add(EnumTietKhi.Lập_đông, EnumChi.Hợi);
                 dic.Add(EnumTietKhi.Đại_tuyết, EnumChi.Tý);
                 dic.Add(EnumTietKhi.Tiểu_hàn, EnumChi.Sửu);
                 return dic;
@@ -231,9 +232,14 @@ namespace DichHocLibs
         {
             get
             {
-                // Throws if the term of this lunar day has no start date in the solar year's
-                // table, e.g. a term that began in the previous year.
-                return TietKhi.ToString().Replace("_", " ") + " (" + ListTietKhiNamDL[TietKhi].Day + "/" + ListTietKhiNamDL[TietKhi].Month + ")";
+                // A term that began in the previous year (Đông chí, in early January) is read from
+                // that year's table, since this year's table holds its start in December.
+                DateTime batDau = ListTietKhiNamDL[TietKhi];
+                if (batDau > NgayGioDuongLich)
+                {
+                    batDau = ListTietKhis(NgayGioDuongLich.Year - 1)[TietKhi];
+                }
+                return TietKhi.ToString().Replace("_", " ") + " (" + batDau.Day + "/" + batDau.Month + ")";
             }
         }
 

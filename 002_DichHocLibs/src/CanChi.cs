@@ -132,13 +132,13 @@ namespace DichHocLibs
 
             // Tìm cặp Địa chi tương xung
             EnumChi chiDiaXung = 0;
-            // If no branch matches, the loop leaves chiDiaXung at 12 rather than 0; the stem loop
-            // below ends at 10 the same way.
+            // If no branch matches, chiDiaXung stays 0 and matches no pair; the stem loop below
+            // does the same.
             for (int i = 1; i <= 12; i++)
             {
-                chiDiaXung = (EnumChi)i;
-                if (DichHoc.ChiTuongXung(this.Chi, chiDiaXung))
+                if (DichHoc.ChiTuongXung(this.Chi, (EnumChi)i))
                 {
+                    chiDiaXung = (EnumChi)i;
                     break;
                 }
             }
@@ -147,9 +147,9 @@ namespace DichHocLibs
             EnumCan canXung = 0;
             for (int j = 1; j <= 10; j++)
             {
-                canXung = (EnumCan)j;
-                if (DichHoc.CanTuongXung(this.Can, canXung))
+                if (DichHoc.CanTuongXung(this.Can, (EnumCan)j))
                 {
+                    canXung = (EnumCan)j;
                     break;
                 }
             }

@@ -50,7 +50,7 @@ namespace DichHocLibs
                 // auspicious stars" rather than as an error.
                 ret.Add(EnumChi.Sửu, new Dictionary<int, List<EnumSaoTot>>()
                 {
-                    {1, new List<EnumSaoTot>(){ EnumSaoTot.Tuế_hợp, EnumSaoTot.Tuế_hợp, EnumSaoTot.Đại_Hồng_Sa, EnumSaoTot.Minh_đường }},
+                    {1, new List<EnumSaoTot>(){ EnumSaoTot.Tuế_hợp, EnumSaoTot.Tục_Thế, EnumSaoTot.Đại_Hồng_Sa, EnumSaoTot.Minh_đường }},
                     {2, new List<EnumSaoTot>(){ EnumSaoTot.Sinh_khí, EnumSaoTot.Kính_Tâm, EnumSaoTot.Đại_Hồng_Sa, EnumSaoTot.Hoàng_Ân }},
                     {3, new List<EnumSaoTot>(){ EnumSaoTot.U_Vi_tinh, EnumSaoTot.Ích_Hậu, EnumSaoTot.Đại_Hồng_Sa }},
                     {4, new List<EnumSaoTot>(){ EnumSaoTot.Thiên_hỷ, EnumSaoTot.Thiên_thành, EnumSaoTot.Tam_Hợp, EnumSaoTot.Ngọc_đường }},

@@ -6,8 +6,8 @@ namespace DichHocLibs
     {
         /// <summary>
         /// Favourable stars keyed first by a stem-branch pair, then by lunar month (1 to 12). Only
-        /// four pairs are listed, and each lists only some months. For example, Giáp Ngọ has months
-        /// 4 and 6 but not 5. Any other pair or month is simply absent, so callers should use
+        /// four pairs are listed, each for the three months of its season. For example, Giáp Ngọ has
+        /// months 4, 5 and 6. Any other pair or month is simply absent, so callers should use
         /// TryGetValue rather than the indexer, which throws KeyNotFoundException for a missing
         /// key.
         /// </summary>
@@ -34,6 +34,7 @@ namespace DichHocLibs
                     { new CanChi( EnumCan.Giáp , EnumChi.Ngọ), new Dictionary< int, List< EnumSaoTot > >
                         { 
                             {4, new List<EnumSaoTot>{EnumSaoTot.Thiên_Xá}},
+                            {5, new List<EnumSaoTot>{EnumSaoTot.Thiên_Xá}},
                             {6, new List<EnumSaoTot>{EnumSaoTot.Thiên_Xá}}
                         }
                     },
@@ -46,6 +47,7 @@ namespace DichHocLibs
                     },
                     { new CanChi( EnumCan.Giáp , EnumChi.Tý), new Dictionary< int, List< EnumSaoTot > >
                         { 
+                            {10, new List<EnumSaoTot>{EnumSaoTot.Thiên_Xá}},
                             {11, new List<EnumSaoTot>{EnumSaoTot.Thiên_Xá}},
                             {12, new List<EnumSaoTot>{EnumSaoTot.Thiên_Xá}}
                         }

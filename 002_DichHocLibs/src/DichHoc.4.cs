@@ -28,7 +28,7 @@ namespace DichHocLibs
                     {EnumChi.Tý,
                         new Dictionary<int, List<EnumSaoXau>>()
                         {
-                            {1, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Cương, EnumSaoXau.Thiên_Ngục_Thiên_Hoả, EnumSaoXau.Tiểu_Hồng_Sa, EnumSaoXau.Phi_Ma_sát, EnumSaoXau.Lỗ_ban_sát}},
+                            {1, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Ngục_Thiên_Hoả, EnumSaoXau.Tiểu_Hồng_Sa, EnumSaoXau.Phi_Ma_sát, EnumSaoXau.Lỗ_ban_sát}},
                             {2, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Cương, EnumSaoXau.Địa_phá, EnumSaoXau.Địa_Tặc, EnumSaoXau.Sát_chủ, EnumSaoXau.Nguyệt_Hình, EnumSaoXau.Tội_chỉ, EnumSaoXau.Lỗ_ban_sát}},
                             {3, new List<EnumSaoXau>(){EnumSaoXau.Hoàng_Sa, EnumSaoXau.Cô_thần, EnumSaoXau.Không_phòng, EnumSaoXau.Lỗ_ban_sát}},
                             {4, new List<EnumSaoXau>(){EnumSaoXau.Thiên_Lại, EnumSaoXau.Tiểu_Hồng_Sa, EnumSaoXau.Hoang_vu, EnumSaoXau.Bạch_hổ}},

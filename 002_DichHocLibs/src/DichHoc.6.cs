@@ -375,10 +375,10 @@ namespace DichHocLibs
                 // Each read builds new lists. A caller that edits the returned lists does not
                 // change later reads.
                 Dictionary<Enum5Hanh, List<EnumChi>> dictTamHop = new Dictionary<Enum5Hanh, List<EnumChi>>();
-                dictTamHop.Add(Enum5Hanh.Kim, new List<EnumChi>() { EnumChi.Thân, EnumChi.Tý, EnumChi.Thìn });
+                dictTamHop.Add(Enum5Hanh.Kim, new List<EnumChi>() { EnumChi.Tỵ, EnumChi.Dậu, EnumChi.Sửu });
                 dictTamHop.Add(Enum5Hanh.Mộc, new List<EnumChi>() { EnumChi.Hợi, EnumChi.Mão, EnumChi.Mùi});
                 dictTamHop.Add(Enum5Hanh.Hỏa, new List<EnumChi>() { EnumChi.Dần, EnumChi.Ngọ, EnumChi.Tuất });
-                dictTamHop.Add(Enum5Hanh.Thủy, new List<EnumChi>() { EnumChi.Tỵ, EnumChi.Dậu, EnumChi.Sửu });
+                dictTamHop.Add(Enum5Hanh.Thủy, new List<EnumChi>() { EnumChi.Thân, EnumChi.Tý, EnumChi.Thìn });
                 // Thổ is present but empty. Code that indexes into this list, such as index 1,
                 // must skip Thổ first.
                 dictTamHop.Add(Enum5Hanh.Thổ, new List<EnumChi>());

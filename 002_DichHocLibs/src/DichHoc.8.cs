@@ -288,7 +288,7 @@ namespace DichHocLibs
 
                             break;
                         case 5:
-                            S = "Tứ gặp Ngũ là khắc nhập\r\n" +
+                            S = "Tứ gặp Ngũ là khắc xuất\r\n" +
                                 "- Nếu vượng: Thì có tài văn chương, giàu có, sự nghiệp thuận lợi.\r\n" +
                                 "- Nếu suy: Thì ham ăn ham uống, ruộng vườn bỏ hoang, cảnh nhà ảm đạm, buồn tẻ; nữ chủ nhân thường đau ốm, có ý hướng xuất gia, khó sinh và khó nuôi con cái, gia đạo lụn bại."; ;
 
@@ -309,14 +309,14 @@ namespace DichHocLibs
 
                             break;
                         case 8:
-                            S = "Tứ gặp Bát là khắc nhập\r\n" +
+                            S = "Tứ gặp Bát là khắc xuất\r\n" +
                                 "- Nếu vượng: Thì vợ hiền dạy con thảo, của cải chất thành núi.\r\n" +
                                 "- Nếu suy: Thì người nhà có người ở trong rừng núi sâu làm ẩn sĩ, hoặc vào chùa làm sư. Con cháu nhiều bệnh tật, học hành không giỏi giang; dễ mắc bệnh viêm mũi, bệnh phong hoặc bị rắn hay chó cắn.\r\n" +
                                 "- Hướng tinh 4 - Vận tinh 8: Con cái không được khỏe mạnh."; ;
 
                             break;
                         case 9:
-                            S = "Tứ gặp Cửu là sinh nhập\r\n" +
+                            S = "Tứ gặp Cửu là sinh xuất\r\n" +
                                 "- Nếu vượng: Thì hợp với kim tiên thiên, được tài lẫn quý, xuất hiện kẻ sỹ văn chương nổi tiếng.\r\n" +
                                 "- Nếu suy: Thì thường bị đau mắt hoặc hỏa tai. Đàn ông dễ rơi vào cảnh ngộ vì gian dâm mà gia sản lụn bại.\r\n" +
                                 "- Tứ Cửu đồng cung nếu có sơn mà không có thủy thì chủ sinh người tài giỏi.\r\n" +

@@ -66,8 +66,8 @@ namespace DichHocLibs
             }
 
             Son24Huong other = (Son24Huong)obj;
-            // Two mountains are equal when either the angle or the name matches.
-            return this.Goc == other.Goc || this.TenSon == other.TenSon;
+            // Two mountains are equal when their angles match; each angle has one name.
+            return this.Goc == other.Goc;
         }
 
         public override int GetHashCode()

@@ -96,26 +96,28 @@ namespace DichHocLibs
 
             #region tinh ban
             // The annual star changes at Lập xuân, not at lunar new year. A date before that solar
-            // term still counts as the previous stem-branch year. If the list has no Lập xuân
-            // entry, LuuNienPhiTinh stays 0.
+            // term still counts as the previous solar year, whatever its lunar year. If the list
+            // has no Lập xuân entry, LuuNienPhiTinh stays 0.
+            int namTietKhi = date.Year;
             foreach (KeyValuePair<EnumTietKhi, DateTime> item in this.NgayAmLich.ListTietKhiNamDL)
             {
                 if(item.Key == EnumTietKhi.Lập_xuân)
                 {
                     if(item.Value<=date)
                     {
-                        LuuNienPhiTinh = GetPhiTinhLuuNien(this.NgayAmLich.NamCanChi, this.TamNguyenNienBan.Nguyen);
+                        LuuNienPhiTinh = GetPhiTinhLuuNien(new CanChi(namTietKhi), DichHoc.TamNguyen[namTietKhi].Nguyen);
                     }
                     else
                     {
-                        LuuNienPhiTinh = GetPhiTinhLuuNien(new CanChi(this.NgayAmLich.Nam-1), this.TamNguyenNienBan.Nguyen);
+                        namTietKhi = date.Year - 1;
+                        LuuNienPhiTinh = GetPhiTinhLuuNien(new CanChi(namTietKhi), DichHoc.TamNguyen[namTietKhi].Nguyen);
                     }
                     break;
                 }
             }
-            // The month star is keyed by the year branch and by a solar-term month from 1 to 12,
-            // not by the lunar month number.
-            this.LuuNguyetPhiTinh = GetLuuNguyetPhiTinh(this.NgayAmLich.NamCanChi.Chi,ThangTinhLuuNguyetPhiTinh(this.NgayAmLich));
+            // The month star is keyed by the branch of that same Lập xuân year and by a solar-term
+            // month from 1 to 12, not by the lunar year and month.
+            this.LuuNguyetPhiTinh = GetLuuNguyetPhiTinh(new CanChi(namTietKhi).Chi,ThangTinhLuuNguyetPhiTinh(this.NgayAmLich));
 
             this.LuuNhatPhiTinh = GetLuuNhatPhiTinh(this.NgayAmLich.NgayCanChi, this.NgayAmLich.TietKhi);
 

@@ -43,5 +43,31 @@ namespace Tests.Library
             Assert.False(tinhBan.SonBan.IsThuan);
             Assert.Equal(3, tinhBan.LuuNienPhiTinh);
         }
+
+        [Theory]
+        [InlineData(2024, 1, 10, 4, 6)]
+        [InlineData(2024, 2, 6, 3, 5)]
+        public void YearAndMonthStarsTurnAtLapXuanNotAtTet(int y, int m, int d, int nienTinh, int nguyetTinh)
+        {
+            var tinhBan = new TinhBan(2005, new DateTime(y, m, d, 10, 0, 0), DichHoc.Son24Huong.First.Value, false);
+            Assert.Equal(new[] { nienTinh, nguyetTinh }, new[] { tinhBan.LuuNienPhiTinh, tinhBan.LuuNguyetPhiTinh });
+        }
+
+        [Fact]
+        public void DayTermsAndStarsFollowTheirTables()
+        {
+            Assert.Equal("Đông chí (21/12)", new AmLich(new DateTime(2026, 1, 3)).TietKhiInfo);
+            Assert.DoesNotContain("Thiên Cương", new AmLich(new DateTime(2027, 2, 14)).SaoXau);
+            Assert.True(DichHoc.SaoTotTheoCanChi[new CanChi(EnumCan.Giáp, EnumChi.Ngọ)].ContainsKey(5));
+            Assert.True(DichHoc.SaoTotTheoCanChi[new CanChi(EnumCan.Giáp, EnumChi.Tý)].ContainsKey(10));
+        }
+
+        [Fact]
+        public void ClashesTriadsAndMountainsMatchOnlyWhatTheyShare()
+        {
+            Assert.Empty(new CanChi(EnumCan.Mậu, EnumChi.Thìn).TuongXungs);
+            Assert.Equal(EnumChi.Dậu, DichHoc.VongTruongSinh[Enum5Hanh.Kim][Enum12VongTruongSinh.Đế_Vượng]);
+            Assert.NotEqual(new Son24Huong(0, "Tý"), new Son24Huong(15, "Tý"));
+        }
     }
 }
