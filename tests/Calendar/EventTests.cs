@@ -16,7 +16,7 @@ namespace Tests.Calendar
         public void SaveRepeatsTheEventByLunarMonthOrYear(int occurs, int count)
         {
             var phone = PhoneRun.Start("CloudLunarCalendar");
-            phone.Run("tap add", "tap signInButton", "type txtSubject Giỗ ông", "pick startDate 2025-01-29",
+            phone.Run("tap add", "tap signInButton", "type txtSubject Giỗ ông", "pick startDate 2025-01-29", "pick howLongList 5",
                 "pick startTime 09:00", "pick howLongList 2", "pick listOccurs " + occurs);
             Assert.Contains("startAmLich: 1/1/2025 (AL)", phone.Screen);
             Assert.Contains("==== MainPage ====", phone.Run("tap save"));
@@ -29,17 +29,32 @@ namespace Tests.Calendar
                 var start = new DateTime(solar[2], solar[1], solar[0], 9, 0, 0);
                 Assert.Equal(start.ToString("yyyy-MM-dd HH:mm") + " | " + start.AddHours(1).ToString("yyyy-MM-dd HH:mm") + " | Giỗ ông |  | (No Note) | WindowsLive", stored[i]);
             }
-            Assert.Equal(count, File.ReadAllText(Path.Combine(phone.DeviceFolder, "live", "events.json")).Split("\"id\"").Length - 1);
+            string events = File.ReadAllText(Path.Combine(phone.DeviceFolder, "live", "events.json"));
+            Assert.Equal(count, events.Split("\"id\"").Length - 1);
+            Assert.DoesNotContain("\"is_all_day_event\": true", events);
         }
 
         [Fact]
-        public void AnEmptySubjectIsMarkedAndDisablesSave()
+        public void AFailedPostIsShownAndThePageStays()
+        {
+            var phone = PhoneRun.Start("CloudLunarCalendar");
+            phone.Run("tap add", "tap signInButton", "type txtSubject Giỗ ông");
+            string account = Path.Combine(phone.DeviceFolder, "live", "account.json");
+            File.WriteAllText(account, File.ReadAllText(account).Replace("\"token\": \"", "\"token\": \"expired-"));
+            string screen = phone.Run("tap save");
+            Assert.Contains("==== EventInput ====", screen);
+            Assert.Contains("status: The session is not signed in.", screen);
+        }
+
+        [Fact]
+        public void AnEmptySubjectDisablesSaveUntilItIsCorrected()
         {
             var phone = PhoneRun.Start("CloudLunarCalendar");
             Assert.Contains("---- app bar: [save]  [cancel]", phone.Run("tap add", "tap signInButton", "type txtSubject Giỗ"));
             string screen = phone.Run("type txtSubject");
             Assert.Contains("txtSubject: [] (invalid)", screen);
             Assert.Contains("---- app bar: [save](disabled)  [cancel]", screen);
+            Assert.Contains("---- app bar: [save]  [cancel]", phone.Run("type txtSubject Giỗ"));
         }
 
         [Fact]
@@ -61,6 +76,10 @@ namespace Tests.Calendar
             string screen = phone.Run("tap ok");
             Assert.Contains("startDate: 2025-01-29", screen);
             Assert.Contains("startAmLich: 1/1/2025 (AL)", screen);
+
+            // 2026 has no leap sixth month, so its first month is taken.
+            Assert.Contains("[Th. Giêng]", phone.Run("tap startDate", "pick monthSelector 6", "pick yearSelector 1"));
+            Assert.Contains("startAmLich: 1/1/2026 (AL)", phone.Run("tap ok"));
         }
 
         [Fact]

@@ -18,20 +18,21 @@ namespace CloudLunarCalendar.ViewModels
             get { return _subject; }
             set
             {
-                // Assigning the current value does nothing, so a null field set to null never
+                // Assigning the current value stores nothing, so a null field set to null never
                 // reaches the empty check.
                 if (_subject != value)
                 {
                     if (String.IsNullOrEmpty(value))
                     {
                         // An empty value is not stored. The previous subject stays and IsNotValid
-                        // is set before the throw.
+                        // is set before the throw; any value that is not empty clears it.
                         this.IsNotValid = true;
                         throw new Exception("Cannot empty!");
                     }
                     _subject = value;
                     NotifyPropertyChanged("Subject");
                 }
+                this.IsNotValid = false;
             }
         }
 
@@ -53,6 +54,7 @@ namespace CloudLunarCalendar.ViewModels
                     _note = value;
                     NotifyPropertyChanged("Note");
                 }
+                this.IsNotValid = false;
             }
         }
 
@@ -74,6 +76,7 @@ namespace CloudLunarCalendar.ViewModels
                     _location = value;
                     NotifyPropertyChanged("Location");
                 }
+                this.IsNotValid = false;
             }
         }
 

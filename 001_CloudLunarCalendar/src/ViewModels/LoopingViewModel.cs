@@ -27,13 +27,18 @@ namespace CloudLunarCalendar.ViewModels
             get { return _selectedYear; }
             set
             {
-                // Reference comparison; Months is rebuilt for the new year but SelectedMonth is
-                // left as it was and may not be in the new list.
+                // Reference comparison; Months is rebuilt for the new year and SelectedMonth is
+                // looked up in it again (the first month if it is not there, e.g. a leap month),
+                // which rebuilds Days as well.
                 if (_selectedYear != value)
                 {
                     _selectedYear = value;
-                    // Months is replaced without a change notice for Months or MonthDataSource.
                     Months = LoopingDataServices.Months(value.Number);
+                    if (_selectedMonth != null)
+                    {
+                        int index = Months.IndexOf(_selectedMonth);
+                        SelectedMonth = (index != -1) ? Months[index] : Months[0];
+                    }
                     NotifyPropertyChanged("SelectedYear");
                     NotifyPropertyChanged("NgayAmLich");
                 }

@@ -12,8 +12,8 @@ using DichHocLibs;
 namespace CloudLunarCalendar.ViewModels
 {
     /// <summary>
-    /// Count is fixed at 10000 so a list control can treat this as a large list; only the
-    /// non-generic indexer returns items, and all other members throw.
+    /// Count is the number of day groups found so far; only the non-generic indexer returns items,
+    /// and all other members throw.
     /// </summary>
     public class VirtualLunarAppoitmentList : IList<LunarAppointmentViewModel>, IList
     {
@@ -124,9 +124,8 @@ namespace CloudLunarCalendar.ViewModels
 
         public int Count
         {
-            // Count never reflects LunarAppointmentList; indexes past its real size throw from the
-            // indexer.
-            get { return 10000; }
+            // Follows LunarAppointmentList, so a list control asks only for items that exist.
+            get { return LunarAppointmentList.Count; }
         }
 
         public bool IsReadOnly

@@ -75,9 +75,10 @@ namespace CloudLunarCalendar.Views
                 monthSelector.IsExpanded = false;
                 daySelector.IsExpanded = false;
             }
-            // Only the year is stored here. The other wheels pick it up on their next expansion
-            // change or on Ok.
+            // The year is stored, and the month and day wheels show that year's months and days.
             ViewModel.SelectedYear = yearSelector.DataSource.SelectedItem as LoopingData;
+            monthSelector.DataSource = ViewModel.MonthDataSource;
+            daySelector.DataSource = ViewModel.DayDataSource;
         }
         public DateTime? Value { get; set; }
 

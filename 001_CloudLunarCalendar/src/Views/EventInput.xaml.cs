@@ -23,6 +23,7 @@ namespace CloudLunarCalendar.Views
     {
         private Brush _textBoxBaseBrush;
         EventViewModel eventViewModel;
+        int postsLeft;
 
         public EventInput()
         {
@@ -123,6 +124,7 @@ namespace CloudLunarCalendar.Views
             {
                 // E.g. a start of 09:00 with 1.5 chosen gives an end of 10:30.
                 eventViewModel.EndTime = eventViewModel.StartTime.AddHours(selectedHowLong.Number);
+                eventViewModel.IsAllDay = false;
             }
 
             // With "None" (index 0) only the base event is posted; a monthly or yearly choice adds
@@ -247,8 +249,9 @@ namespace CloudLunarCalendar.Views
 
         private void CreateEvent(List<Dictionary<string, object>> liveEvents)
         {
-            // One client posts every event; each completed post raises PostCompleted, so the page
-            // may try to go back once per event.
+            // One client posts every event; each completed post raises PostCompleted, and the
+            // page goes back after the last one.
+            postsLeft = liveEvents.Count;
             var clientEvents = new LiveConnectClient(App.Session);
             clientEvents.PostCompleted += clientEvents_PostCompleted;
             
@@ -261,9 +264,15 @@ namespace CloudLunarCalendar.Views
 
         void clientEvents_PostCompleted(object sender, LiveOperationCompletedEventArgs e)
         {
-            // CanGoBack is checked again because an earlier completion may already have left the
-            // page.
-            if (NavigationService.CanGoBack)
+            // A failed post is shown and the page stays, with no more completions handled;
+            // otherwise the page goes back once, when the last post has completed.
+            postsLeft--;
+            if (e.Error != null)
+            {
+                status.Text = e.Error.Message;
+                (sender as LiveConnectClient).PostCompleted -= clientEvents_PostCompleted;
+            }
+            else if (postsLeft == 0 && NavigationService.CanGoBack)
                 NavigationService.GoBack();
         }
 
@@ -277,7 +286,7 @@ namespace CloudLunarCalendar.Views
 
         private void ContentPanel_BindingValidationError(object sender, ValidationErrorEventArgs e)
         {
-            TextBox textBox = sender as TextBox;
+            TextBox textBox = e.OriginalSource as TextBox;
             
             
             // A red border marks a field with a failed binding; removing the error brings back the
@@ -285,12 +294,17 @@ namespace CloudLunarCalendar.Views
             textBox.BorderBrush = e.Action == ValidationErrorEventAction.Removed ?
                 _textBoxBaseBrush : new SolidColorBrush(Colors.Red);
 
-            // This only disables Save; nothing here enables it again once the input is valid.
+            // Save is disabled while the input is not valid and enabled again once it is, when
+            // signed in.
             if (eventViewModel.IsNotValid)
             {
                 // disable the Save button
                 ApplicationBarIconButton button = ApplicationBar.Buttons[0] as ApplicationBarIconButton;
                 button.IsEnabled = false;
+            }
+            else if (App.Session != null)
+            {
+                (ApplicationBar.Buttons[0] as ApplicationBarIconButton).IsEnabled = true;
             }
 
         }
