@@ -94,7 +94,7 @@ namespace PhongThuyWP7
 
             // Only the date part of the picker is used, then the time-of-day from txtTime is
             // added, e.g. a date at 00:00 plus 14:30:00 gives that day at 14:30.
-            DateTime namXemPhongThuy = txtNamXemPhongThuy.Value.Value.AddHours(giaTriThoiGian.Hour).AddMinutes(giaTriThoiGian.Minute).AddSeconds(giaTriThoiGian.Second);
+            DateTime namXemPhongThuy = txtNamXemPhongThuy.Value.Value.Date.AddHours(giaTriThoiGian.Hour).AddMinutes(giaTriThoiGian.Minute).AddSeconds(giaTriThoiGian.Second);
 
             PhoneApplicationService.Current.State[StateNames.NamTinhVan] = txtNamTinhVan.Value.Value;
 
