@@ -106,7 +106,8 @@ namespace DichHocLibs
                 // and end hours instead.
                 Dictionary<int[], EnumChi> dict = new Dictionary<int[], EnumChi>();
                 // Each key holds a start hour and an end hour two hours later, paired with the
-                // branch for that span.
+                // branch for that span. Tý's span runs across midnight, from 23 to 1.
+                dict.Add(new int[] { 23, 1 }, EnumChi.Tý);
                 dict.Add(new int[] { 1, 3 }, EnumChi.Sửu);
                 dict.Add(new int[] { 3, 5 }, EnumChi.Dần);
                 dict.Add(new int[] { 5, 7 }, EnumChi.Mão);

@@ -122,7 +122,8 @@ namespace DichHocLibs
             this.LuuNhatPhiTinh = GetLuuNhatPhiTinh(this.NgayAmLich.NgayCanChi, this.NgayAmLich.TietKhi);
 
             // Tý is the default branch, used when no range in Chi24Gio contains the hour. Each
-            // range is taken as [start, end).
+            // range is taken as [start, end), so Tý's span across midnight never matches and the
+            // default gives it for 23 and 0 o'clock.
             EnumChi chi = EnumChi.Tý;
             foreach (KeyValuePair<int[], EnumChi> item in DichHoc.Chi24Gio)
             {
