@@ -171,8 +171,7 @@ namespace DichHocLibs
                 ObservableCollection<GioAmLich> gioCanChis = new ObservableCollection<GioAmLich>();
 
                 int canIndex = GioDauNgay.CanIndex;
-                EnumLucNham lucNham1 = NgayLucNham;
-                int lucNham = (int)lucNham1;
+                int lucNham = (int)NgayLucNham;
 
                 int thangIndexGio = (int)((NgayAmLich.Jd + 1) % 12);
                 // Steps the day branch index back by one, wrapping 0 or 1 to 11 or 12; the start
@@ -223,8 +222,7 @@ namespace DichHocLibs
         {
             get
             {
-                // The second argument passed to GetTietKhi is 7.
-                return LunarDate.GetTietKhi(NgayAmLich.Jd, 7);
+                return LunarDate.GetTietKhi(NgayAmLich.Jd, LunarDate.TimeZone);
             }
         }
 
@@ -329,8 +327,7 @@ namespace DichHocLibs
         {
             get
             {
-                var huong = DichHoc.HuongTaiThans[NgayCanChi.Can];
-                return huong;
+                return DichHoc.HuongTaiThans[NgayCanChi.Can];
             }
         }
 
@@ -338,8 +335,7 @@ namespace DichHocLibs
         {
             get
             {
-                var huong = DichHoc.HuongHyThans[NgayCanChi.Can];
-                return huong;
+                return DichHoc.HuongHyThans[NgayCanChi.Can];
             }
         }
 
@@ -376,8 +372,7 @@ namespace DichHocLibs
         {
             get
             {
-                var thaiTue = new ThaiTue(this.NamCanChi.Chi);
-                return thaiTue;
+                return new ThaiTue(this.NamCanChi.Chi);
             }
         }
 
@@ -385,8 +380,7 @@ namespace DichHocLibs
         {
             get
             {
-                var tuePha = new TuePha(this.NamCanChi.Chi);
-                return tuePha;
+                return new TuePha(this.NamCanChi.Chi);
             }
         }
 
@@ -430,7 +424,7 @@ namespace DichHocLibs
             }
         }
 
-        #region Construtor
+        #region Constructor
         /// <summary>
         /// Creates a new instance of the `AmLich` class.
         /// </summary>
@@ -529,10 +523,10 @@ namespace DichHocLibs
                 for (int j = 1; j < dates.Count; j++)
                 {
                     var lunar0 = dates[j - 1];
-                    var tietkhi0 = LunarDate.GetTietKhi(lunar0.Jd, 7);
+                    var tietkhi0 = LunarDate.GetTietKhi(lunar0.Jd, LunarDate.TimeZone);
 
                     var lunar1 = dates[j];
-                    var tietkhi1 = LunarDate.GetTietKhi(lunar1.Jd, 7);
+                    var tietkhi1 = LunarDate.GetTietKhi(lunar1.Jd, LunarDate.TimeZone);
 
                     if (tietkhi0 != tietkhi1)
                     {
@@ -575,8 +569,7 @@ namespace DichHocLibs
         private Dictionary<CanChi, EnumLucNham> ListGioLucNhams(EnumLucNham ngayLucNham)
         {
             int canIndex = GioDauNgay.CanIndex;
-            var enumLN = ngayLucNham;
-            int lucNham = (int)enumLN;
+            int lucNham = (int)ngayLucNham;
 
 
             var dicGioLucNham = new Dictionary<CanChi, EnumLucNham>();

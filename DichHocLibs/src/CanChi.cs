@@ -76,8 +76,7 @@ namespace DichHocLibs
                 // Rounds down to the start of this decade of the cycle, e.g. index 37 gives 30.
                 int index = this.LucThapIndex - (this.LucThapIndex % 10);
 
-                CanChi cc = lucThapHoaGiaps[index];
-                return cc;
+                return lucThapHoaGiaps[index];
             }
         }
 

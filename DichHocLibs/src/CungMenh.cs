@@ -12,14 +12,14 @@ namespace DichHocLibs
         {
             get
             {
-                var in64 = new Dictionary<CanChi, Enum8Que>();
-                in64.Add(new CanChi(EnumCan.Giáp, EnumChi.Tý), Enum8Que.Chấn);
-                in64.Add(new CanChi(EnumCan.Giáp, EnumChi.Tuất), Enum8Que.Càn);
-                in64.Add(new CanChi(EnumCan.Giáp, EnumChi.Thân), Enum8Que.Khôn);
-                in64.Add(new CanChi(EnumCan.Giáp, EnumChi.Dần), Enum8Que.Cấn);
-                in64.Add(new CanChi(EnumCan.Giáp, EnumChi.Ngọ), Enum8Que.Ly);
-                in64.Add(new CanChi(EnumCan.Giáp, EnumChi.Thìn), Enum8Que.Tốn);
-                return in64;
+                var dic = new Dictionary<CanChi, Enum8Que>();
+                dic.Add(new CanChi(EnumCan.Giáp, EnumChi.Tý), Enum8Que.Chấn);
+                dic.Add(new CanChi(EnumCan.Giáp, EnumChi.Tuất), Enum8Que.Càn);
+                dic.Add(new CanChi(EnumCan.Giáp, EnumChi.Thân), Enum8Que.Khôn);
+                dic.Add(new CanChi(EnumCan.Giáp, EnumChi.Dần), Enum8Que.Cấn);
+                dic.Add(new CanChi(EnumCan.Giáp, EnumChi.Ngọ), Enum8Que.Ly);
+                dic.Add(new CanChi(EnumCan.Giáp, EnumChi.Thìn), Enum8Que.Tốn);
+                return dic;
             }            
         }
 
@@ -27,14 +27,14 @@ namespace DichHocLibs
         {
             get
             {
-                var in64 = new Dictionary<CanChi, Enum8Que>();
-                in64.Add(new CanChi(EnumCan.Bính, EnumChi.Dần), Enum8Que.Khảm);
-                in64.Add(new CanChi(EnumCan.Ất, EnumChi.Tỵ), Enum8Que.Đoài);
-                in64.Add(new CanChi(EnumCan.Canh, EnumChi.Thân), Enum8Que.Khôn);
-                in64.Add(new CanChi(EnumCan.Đinh, EnumChi.Hợi), Enum8Que.Cấn);
-                in64.Add(new CanChi(EnumCan.Kỷ, EnumChi.Hợi), Enum8Que.Cấn);
-                in64.Add(new CanChi(EnumCan.Nhâm, EnumChi.Ngọ), Enum8Que.Ly);
-                return in64;
+                var dic = new Dictionary<CanChi, Enum8Que>();
+                dic.Add(new CanChi(EnumCan.Bính, EnumChi.Dần), Enum8Que.Khảm);
+                dic.Add(new CanChi(EnumCan.Ất, EnumChi.Tỵ), Enum8Que.Đoài);
+                dic.Add(new CanChi(EnumCan.Canh, EnumChi.Thân), Enum8Que.Khôn);
+                dic.Add(new CanChi(EnumCan.Đinh, EnumChi.Hợi), Enum8Que.Cấn);
+                dic.Add(new CanChi(EnumCan.Kỷ, EnumChi.Hợi), Enum8Que.Cấn);
+                dic.Add(new CanChi(EnumCan.Nhâm, EnumChi.Ngọ), Enum8Que.Ly);
+                return dic;
             }
         }
 
@@ -87,13 +87,13 @@ namespace DichHocLibs
             thuTuCungSinh = thuTuCungSinh <= 9 ? thuTuCungSinh : thuTuCungSinh - 9;
             // LacThu is indexed 1..9, and an entry may be null. For a null entry, the KyNguCung
             // table is used, then Càn or Khôn.
-            var canChiCungSinh = DichHoc.LacThu[thuTuCungSinh];
-            if (canChiCungSinh != null)
-                rs = (Enum8Que)canChiCungSinh;
+            var queCungSinh = DichHoc.LacThu[thuTuCungSinh];
+            if (queCungSinh != null)
+                rs = (Enum8Que)queCungSinh;
             else if (this.KyNguCung.ContainsKey(namSinh))
-                rs = (Enum8Que)this.KyNguCung[namSinh];
+                rs = this.KyNguCung[namSinh];
             else
-                rs = (Enum8Que)((gioiTinh == EnumGioiTinh.Nam) ? Enum8Que.Càn : Enum8Que.Khôn);
+                rs = (gioiTinh == EnumGioiTinh.Nam) ? Enum8Que.Càn : Enum8Que.Khôn;
             return rs;
         }
 
@@ -114,7 +114,7 @@ namespace DichHocLibs
             if (cungPBT != null)
                 rs = (Enum8Que)cungPBT;
             else
-                rs = (Enum8Que)((gioiTinh == EnumGioiTinh.Nam) ? Enum8Que.Càn : Enum8Que.Khôn);
+                rs = (gioiTinh == EnumGioiTinh.Nam) ? Enum8Que.Càn : Enum8Que.Khôn;
             return rs;
         }
 
@@ -151,7 +151,7 @@ namespace DichHocLibs
             if (cungPBT != null)
                 rs = (Enum8Que)cungPBT;
             else
-                rs = (Enum8Que)((gioiTinh == EnumGioiTinh.Nam) ? Enum8Que.Càn : Enum8Que.Khôn);
+                rs = (gioiTinh == EnumGioiTinh.Nam) ? Enum8Que.Càn : Enum8Que.Khôn;
             return rs;
         }
     }

@@ -48,7 +48,7 @@ namespace DichHocLibs
                 return false;
             }
             CuuTinh o = (CuuTinh)obj;
-            return this.SoLacThu == o.SoLacThu && this.SoLacThu == o.SoLacThu;
+            return this.SoLacThu == o.SoLacThu;
         }
 
         public override int GetHashCode()

@@ -9,7 +9,7 @@ namespace DichHocLibs
 	// Dic Hoc
 	public partial class DichHoc
 	{
-		#region Huu thanAN Hac THAN
+		#region Tai than va Hac than
 
 		// Tai Than 8
 		public static Dictionary<EnumCan, Enum8Huong> HuongTaiThans

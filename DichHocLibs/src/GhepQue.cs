@@ -37,16 +37,15 @@ namespace DichHocLibs
             get
             {
                 string strLevel = string.Empty;
-                // This takes QueVao, not QueRa, despite the variable name.
-                Enum5Hanh quaneRaHanh = DichHoc.Que5Hanh[(this.QueVao.Que)];
-                HanhInfo quaneRa = DichHoc.GetHanhInfo(quaneRaHanh);
+                Enum5Hanh queVaoHanh = DichHoc.Que5Hanh[(this.QueVao.Que)];
+                HanhInfo queVaoInfo = DichHoc.GetHanhInfo(queVaoHanh);
 
                 Enum5Hanh cungBienDu_Hanh = DichHoc.Cung5Hanh[(this.Cung)];
-                if (quaneRaHanh == cungBienDu_Hanh || quaneRa.Sinh == cungBienDu_Hanh)
+                if (queVaoHanh == cungBienDu_Hanh || queVaoInfo.Sinh == cungBienDu_Hanh)
                 {
                     strLevel = "+";
                 }
-                if (quaneRa.Khac == cungBienDu_Hanh || quaneRa.Cha == cungBienDu_Hanh)
+                if (queVaoInfo.Khac == cungBienDu_Hanh || queVaoInfo.Cha == cungBienDu_Hanh)
                 {
                     strLevel = "-";
                 }

@@ -11,7 +11,7 @@ namespace DichHocLibs
     /// </summary>
     public class LunarDate
     {
-        private const double TimeZone = 7;
+        internal const double TimeZone = 7;
 
         public int Day { get; set; }
         public int Month { get; set; }

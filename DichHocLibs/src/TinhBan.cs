@@ -80,9 +80,8 @@ namespace DichHocLibs
             // example, a facing of 270 gives (270 + 180) % 360 = 90. It is looked up again in
             // DichHoc.Son24Huong, so the stored Toa is the shared table entry rather than the
             // probe object.
-            int hash = (huong.Goc + 180) % 360;
-            Son24Huong toa = DichHoc.Son24Huong.Find(new Son24Huong(hash)).Value;
-            this.Toa = toa;
+            int gocToa = (huong.Goc + 180) % 360;
+            this.Toa = DichHoc.Son24Huong.Find(new Son24Huong(gocToa)).Value;
             this.Huong = huong;
 
             this.IsKiemHuong = isKiemHuong;
@@ -169,7 +168,7 @@ namespace DichHocLibs
                 // star itself. son24HuongChuan stays null if no mountain matches both SoLacThu and
                 // NguyenQuai.
                 trungCungHuong = isKiemHuong ? son24HuongChuan.SoTheQuai : trungCungHuong;
-                isThuan = son24HuongChuan.AmDuong == EnumAmDuong.Dương ? true : false;
+                isThuan = son24HuongChuan.AmDuong == EnumAmDuong.Dương;
             }
             else
             {
@@ -187,10 +186,10 @@ namespace DichHocLibs
                     {
                         can = this.Huong.NguyenQuai == Enum3NguyenQuai.Địa ? EnumCan.Kỷ : EnumCan.Mậu;
                     }
-                    isThuan = (can == EnumCan.Mậu) ? true : false;
+                    isThuan = can == EnumCan.Mậu;
                 }
                 else
-                    isThuan = sonHuong.AmDuong == EnumAmDuong.Dương ? true : false;
+                    isThuan = sonHuong.AmDuong == EnumAmDuong.Dương;
             }
             return new LuongThienXich(trungCungHuong, isThuan);
         }
@@ -287,12 +286,12 @@ namespace DichHocLibs
             lucThap += ((int)nguyen - 1) * 60;
 
             /*Integer trung cung thượng nguyên niên bàn là 1*/
-            LinkedListNode<int> tzd = link.Find(1);
+            LinkedListNode<int> node = link.Find(1);
             // The loop runs lucThap + 1 times, so res holds the star of the final step.
             for (int i = 0; i <= lucThap; i++)
             {
-                res = tzd.Value;
-                tzd = (tzd.Previous != null) ? tzd.Previous : tzd.List.Last;
+                res = node.Value;
+                node = (node.Previous != null) ? node.Previous : node.List.Last;
             }
             return res;
         }
@@ -309,13 +308,13 @@ namespace DichHocLibs
             LinkedList<int> link = new LinkedList<int>(arrLinkedList);
 
             /*Integer trung cung chi Ty lưu(Chi 1) là 8*/ 
-            LinkedListNode<int> tzd = link.Find(8); 
+            LinkedListNode<int> node = link.Find(8); 
             for (int i = 1; i <= 12; i++)
             {
                 for (int j = 1; j <= 12; j++)
                 {
-                    res = tzd.Value;
-                    tzd = (tzd.Previous != null) ? tzd.Previous : tzd.List.Last;
+                    res = node.Value;
+                    node = (node.Previous != null) ? node.Previous : node.List.Last;
 
                     if (i == (int)chiNam && thang == j)
                     {
@@ -376,17 +375,17 @@ namespace DichHocLibs
                 }
             }
 
-            LinkedListNode<int> tzd = isThuan ? link.Find(1) : link.Find(9);
+            LinkedListNode<int> node = isThuan ? link.Find(1) : link.Find(9);
             for (int i = 0; i <= lucThap; i++)
             {
-                res = tzd.Value;
+                res = node.Value;
                 if (!isThuan)
                 {
-                    tzd = (tzd.Previous != null) ? tzd.Previous : tzd.List.Last;
+                    node = (node.Previous != null) ? node.Previous : node.List.Last;
                 }
                 else
                 {
-                    tzd = (tzd.Next != null) ? tzd.Next : tzd.List.First;
+                    node = (node.Next != null) ? node.Next : node.List.First;
                 }
             }
 
@@ -404,15 +403,15 @@ namespace DichHocLibs
             int[] arrLinkedList = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
             LinkedList<int> link = new LinkedList<int>(arrLinkedList);
 
-            Dictionary<int[], bool> arrTietKhiThux = new Dictionary<int[], bool>();
-            arrTietKhiThux.Add(new int[2] { 270, 359 }, true);
-            arrTietKhiThux.Add(new int[2] { 0, 89 }, true);
-            arrTietKhiThux.Add(new int[2] { 90, 269 }, false);
+            Dictionary<int[], bool> arrTietKhiThuan = new Dictionary<int[], bool>();
+            arrTietKhiThuan.Add(new int[2] { 270, 359 }, true);
+            arrTietKhiThuan.Add(new int[2] { 0, 89 }, true);
+            arrTietKhiThuan.Add(new int[2] { 90, 269 }, false);
 
             bool isThuan = true;
             int tietKhiInt = (int)tietKhi;
 
-            foreach (KeyValuePair<int[], bool> item in arrTietKhiThux)
+            foreach (KeyValuePair<int[], bool> item in arrTietKhiThuan)
             {
                 int[] arrSoDo = item.Key;
                 if (tietKhiInt >= arrSoDo[0] && tietKhiInt <= arrSoDo[1])
@@ -422,19 +421,19 @@ namespace DichHocLibs
                 }
             }
 
-            LinkedListNode<int> tzd = isThuan ? link.Find(1) : link.Find(9);
+            LinkedListNode<int> node = isThuan ? link.Find(1) : link.Find(9);
             for (int i = 1; i <= 12;  i++)
             {                
                 for (int j = 1; j <= 12; j++)
                 {
-                    res = tzd.Value;
+                    res = node.Value;
                     if (!isThuan)
                     {
-                        tzd = (tzd.Previous != null) ? tzd.Previous : tzd.List.Last;
+                        node = (node.Previous != null) ? node.Previous : node.List.Last;
                     }
                     else
                     {
-                        tzd = (tzd.Next != null) ? tzd.Next : tzd.List.First;
+                        node = (node.Next != null) ? node.Next : node.List.First;
                     }
                     if (i == (int)chiNgay && j == (int)chiGio)
                     {
@@ -457,8 +456,7 @@ namespace DichHocLibs
             {
                 res = 1;
             }
-            // The second term of month 2 is matched as enum value 0.
-            if (namAL.TietKhi == EnumTietKhi.Kinh_trập || namAL.TietKhi == 0)
+            if (namAL.TietKhi == EnumTietKhi.Kinh_trập || namAL.TietKhi == EnumTietKhi.Xuân_phân)
             {
                 res = 2;
             }
