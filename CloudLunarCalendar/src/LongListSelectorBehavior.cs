@@ -42,12 +42,11 @@ namespace CloudLunarCalendar
             LongListSelector source = s as LongListSelector;
             if (source != null)
             {
-                // This holds the new value, not the old one.
-                GroupingLayer<DateTime, Appointment> oldItem = e.NewValue as GroupingLayer<DateTime, Appointment>;
+                GroupingLayer<DateTime, Appointment> newItem = e.NewValue as GroupingLayer<DateTime, Appointment>;
                 // Layout is brought up to date first so the group's container exists when
                 // ScrollToGroup runs on newly bound data.
                 source.UpdateLayout();
-                source.ScrollToGroup(oldItem);
+                source.ScrollToGroup(newItem);
             }
         }
 

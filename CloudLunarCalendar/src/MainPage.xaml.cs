@@ -51,10 +51,10 @@ namespace CloudLunarCalendar
 
         private void SpecialAppointment_Tap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            var selectedApponment = (sender as ListBox).SelectedValue as Microsoft.Phone.UserData.Appointment;
+            var selectedAppointment = (sender as ListBox).SelectedValue as Microsoft.Phone.UserData.Appointment;
             // The tapped item is stored where the detail page reads it, on the shared long-list view
             // model, so it can pick it up after navigation.
-            App.LongListViewModel.SelectedAppoitment = new AppointmentViewModel() { Appointment = selectedApponment };
+            App.LongListViewModel.SelectedAppointment = new AppointmentViewModel() { Appointment = selectedAppointment };
             PhoneApplicationFrame frame = App.Current.RootVisual as PhoneApplicationFrame;
             frame.Navigate(new Uri("/AppointmentDetail", UriKind.Relative));
         }

@@ -25,8 +25,8 @@ namespace CloudLunarCalendar.DataSources
             ObservableCollection<LoopingData> monthsData = new ObservableCollection<LoopingData>();
             int maxMonth = 12;
 
-            double thirtheenMonth = LunarDate.GetLunarMonth11(year - 1, CurrentTimeZone.TimeZone);
-            int offset = (int)LunarDate.GetLeapMonthOffset(thirtheenMonth, CurrentTimeZone.TimeZone);
+            double lunarMonth11 = LunarDate.GetLunarMonth11(year - 1, CurrentTimeZone.TimeZone);
+            int offset = (int)LunarDate.GetLeapMonthOffset(lunarMonth11, CurrentTimeZone.TimeZone);
             // An offset of 12 or less means the year has a leap month, so one extra entry is
             // added.
             if (offset <= 12)

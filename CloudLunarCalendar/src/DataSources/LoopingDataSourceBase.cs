@@ -26,13 +26,13 @@ namespace CloudLunarCalendar.DataSources
 			{
 				// Uses object Equals, so boxed ints with the same value count as equal and setting
 				// the same year again raises no event.
-				if (!Equals(this.selectedItem, (object)value))
+				if (!Equals(this.selectedItem, value))
 				{
 					// The old value is kept before overwriting so the event can carry both old and
 					// new items.
-					object selectedItem = this.selectedItem;
+					object oldSelectedItem = this.selectedItem;
 					this.selectedItem = value;
-					this.OnSelectionChanged(selectedItem, this.selectedItem);
+					this.OnSelectionChanged(oldSelectedItem, this.selectedItem);
 				}
 			}
 		}
@@ -46,10 +46,10 @@ namespace CloudLunarCalendar.DataSources
 			EventHandler<SelectionChangedEventArgs> selectionChanged = this.SelectionChanged;
 			if (selectionChanged == null)
 				return;
-			selectionChanged((object)this, new SelectionChangedEventArgs((System.Collections.IList)new object[1]
+			selectionChanged(this, new SelectionChangedEventArgs(new object[1]
 			{
 				oldSelectedItem
-			}, (System.Collections.IList)new object[1]
+			}, new object[1]
 			{
 				newSelectedItem
 			}));

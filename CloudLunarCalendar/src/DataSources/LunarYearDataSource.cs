@@ -38,7 +38,7 @@ namespace CloudLunarCalendar.DataSources
 			}
 			set
 			{
-				if ((long)value <= (long)this.MinValue)
+				if (value <= this.MinValue)
 					throw new ArgumentOutOfRangeException("MaxValue", "MaxValue cannot be equal or lower than MinValue");
 				this.maxValue = value;
 			}
@@ -52,7 +52,7 @@ namespace CloudLunarCalendar.DataSources
 			}
 			set
 			{
-				if ((long)value < 1L)
+				if (value < 1)
 					throw new ArgumentOutOfRangeException("Increment", "Increment cannot be less than or equal to zero");
 				this.increment = value;
 			}
@@ -67,25 +67,25 @@ namespace CloudLunarCalendar.DataSources
 			this.Increment = 1;
 			// The selection is the solar year boxed as an int; GetNext and GetPrevious cast it
 			// back and throw if it is anything else.
-			this.SelectedItem = (object)DateTime.Now.Year;
+			this.SelectedItem = DateTime.Now.Year;
 		}
 
 		public override object GetNext(object relativeTo)
 		{
 			// With Increment 1, 2199 wraps to 1900; with a larger increment any overshoot also
 			// lands on MinValue, not on a stepped value.
-			int num = (int)relativeTo + this.Increment;
-			if ((long)num > (long)this.MaxValue)
-				num = this.MinValue;
-			return (object)num;
+			int year = (int)relativeTo + this.Increment;
+			if (year > this.MaxValue)
+				year = this.MinValue;
+			return year;
 		}
 
 		public override object GetPrevious(object relativeTo)
 		{
-			int num = (int)relativeTo - this.Increment;
-			if ((long)num < (long)this.MinValue)
-				num = this.MaxValue;
-			return (object)num;
+			int year = (int)relativeTo - this.Increment;
+			if (year < this.MinValue)
+				year = this.MaxValue;
+			return year;
 		}
 	}
 }

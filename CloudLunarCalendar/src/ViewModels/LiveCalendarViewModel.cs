@@ -61,13 +61,13 @@ namespace CloudLunarCalendar.ViewModels
         }
 
         AppointmentViewModel _selectedAppointment;
-        public AppointmentViewModel SelectedAppoitment
+        public AppointmentViewModel SelectedAppointment
         {
             get { return _selectedAppointment; }
             set
             {
                 _selectedAppointment = value;
-                NotifyPropertyChanged("SelectedAppoitment");
+                NotifyPropertyChanged("SelectedAppointment");
             }
         }
 

@@ -69,7 +69,7 @@ namespace CloudLunarCalendar.ViewModels
         /// <summary>
         /// Selected event property
         /// </summary>
-        public AppointmentViewModel SelectedAppoitment
+        public AppointmentViewModel SelectedAppointment
         {
             get
             {
@@ -78,7 +78,7 @@ namespace CloudLunarCalendar.ViewModels
             set
             {
                 _selectedAppointment = value;
-                NotifyPropertyChanged("SelectedAppoitment");
+                NotifyPropertyChanged("SelectedAppointment");
             }
         }
 
@@ -114,14 +114,14 @@ namespace CloudLunarCalendar.ViewModels
         public void LoadData()
         {
             UserDataAppointments = new Appointments();
-            var GoogleCalendars = (from p in UserDataAppointments.Accounts
+            var outlookCalendar = (from p in UserDataAppointments.Accounts
                                    where p.Kind == StorageKind.Outlook
                                    select p).FirstOrDefault();
-            var FacebookCalendars = (from p in UserDataAppointments.Accounts
+            var liveCalendar = (from p in UserDataAppointments.Accounts
                                      where p.Kind == StorageKind.WindowsLive
                                      select p).FirstOrDefault();
 
-            UserDataAppointments.SearchCompleted += new EventHandler<AppointmentsSearchEventArgs>(Appointments1_SearchCompleted);
+            UserDataAppointments.SearchCompleted += new EventHandler<AppointmentsSearchEventArgs>(Appointments_SearchCompleted);
             // The search window runs from 90 days back to 120 days ahead, capped at 1000
             // appointments.
             UserDataAppointments.SearchAsync(DateTime.Now.AddDays(-90), DateTime.Now.AddDays(120), 1000, null);
@@ -130,7 +130,7 @@ namespace CloudLunarCalendar.ViewModels
             IsDataLoaded = true;
         }
 
-        void Appointments1_SearchCompleted(object sender, AppointmentsSearchEventArgs e)
+        void Appointments_SearchCompleted(object sender, AppointmentsSearchEventArgs e)
         {
             try
             {

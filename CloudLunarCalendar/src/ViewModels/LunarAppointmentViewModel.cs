@@ -11,16 +11,16 @@ namespace CloudLunarCalendar.ViewModels
     /// </summary>
     public class LunarAppointmentViewModel : INotifyPropertyChanged
     {
-        DateTime _appoitmentDate;
+        DateTime _appointmentDate;
 
         public DateTime AppointmentDate
         {
-            get { return _appoitmentDate; }
+            get { return _appointmentDate; }
             // Setting the date also rebuilds the lunar date, so the two always match.
             set
             {
-                _appoitmentDate = value;
-                SuKienAmLich = new AmLich(_appoitmentDate);
+                _appointmentDate = value;
+                SuKienAmLich = new AmLich(_appointmentDate);
                 NotifyPropertyChanged("AppointmentDate");
                 // SuKienAmLich is announced twice: once by its own setter and once here.
                 NotifyPropertyChanged("SuKienAmLich");

@@ -30,10 +30,10 @@ namespace CloudLunarCalendar.ViewModels
         public void LoadData()
         {
             var appointments = new Appointments();
-            var GoogleCalendars = (from p in appointments.Accounts
+            var outlookCalendar = (from p in appointments.Accounts
                                    where p.Kind == Microsoft.Phone.UserData.StorageKind.Outlook
                                    select p).FirstOrDefault();
-            var FacebookCalendars = (from p in appointments.Accounts
+            var liveCalendar = (from p in appointments.Accounts
                                      where p.Kind == Microsoft.Phone.UserData.StorageKind.WindowsLive
                                      select p).FirstOrDefault();
             appointments.SearchCompleted += new EventHandler<Microsoft.Phone.UserData.AppointmentsSearchEventArgs>(Appointments_SearchCompleted);
@@ -53,15 +53,15 @@ namespace CloudLunarCalendar.ViewModels
 
                 foreach (var item in groupList)
                 {
-                    LunarAppointmentViewModel lunarApponitment = new LunarAppointmentViewModel();
-                    lunarApponitment.AppointmentDate = item.Key;
-                    foreach (var appojntment in item)
+                    LunarAppointmentViewModel lunarAppointment = new LunarAppointmentViewModel();
+                    lunarAppointment.AppointmentDate = item.Key;
+                    foreach (var appointment in item)
                     {
-                        lunarApponitment.Appointments.Add(appojntment);
+                        lunarAppointment.Appointments.Add(appointment);
                     }
                     // One entry is added per day that has appointments, so days without
                     // appointments have no entry.
-                    this.LunarAppointmentList.Add(lunarApponitment);
+                    this.LunarAppointmentList.Add(lunarAppointment);
                 }
             }
             catch (Exception)

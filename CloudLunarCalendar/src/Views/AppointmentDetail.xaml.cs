@@ -14,7 +14,7 @@ namespace CloudLunarCalendar.Views
             InitializeComponent();
             // The selection is read once, at construction, so the page shows whatever
             // LongListViewModel held when it was created.
-            selectedAppointment = App.LongListViewModel.SelectedAppoitment;
+            selectedAppointment = App.LongListViewModel.SelectedAppointment;
             DataContext = selectedAppointment;
         }
     }

@@ -137,7 +137,7 @@ namespace CloudLunarCalendar.Views
             // Repeats keep the lunar day of the start date and step its lunar month or year, so
             // each copy lands on a different solar date.
             LunarDate curDate = new LunarDate(eventViewModel.StartDate);
-            Dictionary<string, object> calendarEvents = BuidEventContent(eventViewModel);
+            Dictionary<string, object> calendarEvents = BuildEventContent(eventViewModel);
             allEvents.Add(calendarEvents);
             int curYear = curDate.Year;
             int curMonth = curDate.Month;
@@ -192,7 +192,7 @@ namespace CloudLunarCalendar.Views
 
                 
                 
-                Dictionary<string, object> newCalendarEvents = BuidEventContent(newEventViewModel);
+                Dictionary<string, object> newCalendarEvents = BuildEventContent(newEventViewModel);
                 allEvents.Add(newCalendarEvents);
 
             }
@@ -207,7 +207,7 @@ namespace CloudLunarCalendar.Views
                 NavigationService.GoBack();
         }
 
-        private Dictionary<string, object> BuidEventContent(EventViewModel eventData)
+        private Dictionary<string, object> BuildEventContent(EventViewModel eventData)
         {
             // Create the request body
             eventData.Subject = string.IsNullOrEmpty(eventData.Subject) ?
@@ -220,8 +220,8 @@ namespace CloudLunarCalendar.Views
             
             // The device's current offset is used for every occurrence, so copies that fall across
             // a daylight-saving change keep the offset of today.
-            TimeSpan deviceSecond = DateTimeOffset.Now.Offset;
-            string timeZone = deviceSecond.ToString();
+            TimeSpan deviceOffset = DateTimeOffset.Now.Offset;
+            string timeZone = deviceOffset.ToString();
             // TimeSpan.ToString gives "07:00:00" or "-05:00:00"; cutting ":00" and adding "+" for
             // positive offsets gives "+07:00" or "-05:00" for the ISO 8601 times below.
             if (!timeZone.Contains("-"))
@@ -280,7 +280,7 @@ namespace CloudLunarCalendar.Views
         private void pivotControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // The first pivot item is the sign-in page, where the app bar is hidden.
-            ApplicationBar.IsVisible = (pivotControl.SelectedIndex == 0) ? false : true;
+            ApplicationBar.IsVisible = pivotControl.SelectedIndex != 0;
            
         }
 

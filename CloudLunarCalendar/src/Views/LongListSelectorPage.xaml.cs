@@ -52,19 +52,19 @@ namespace CloudLunarCalendar.Views
         private void aboutMenu_Click(object sender, EventArgs e)
         {
             var rootFrame = Application.Current.RootVisual as PhoneApplicationFrame;
-            rootFrame.Navigate(new Uri(string.Format("/About"), UriKind.Relative));
+            rootFrame.Navigate(new Uri("/About", UriKind.Relative));
         }
 
         private void settingMenu_Click(object sender, EventArgs e)
         {
             var rootFrame = Application.Current.RootVisual as PhoneApplicationFrame;
-            rootFrame.Navigate(new Uri(string.Format("/Settings"), UriKind.Relative));
+            rootFrame.Navigate(new Uri("/Settings", UriKind.Relative));
         }
                 
         private void addBar_Click(object sender, EventArgs e)
         {
             var rootFrame = Application.Current.RootVisual as PhoneApplicationFrame;
-            rootFrame.Navigate(new Uri(string.Format("/CreateEvent"), UriKind.Relative));
+            rootFrame.Navigate(new Uri("/CreateEvent", UriKind.Relative));
         }
         #endregion
 
@@ -77,11 +77,11 @@ namespace CloudLunarCalendar.Views
         {
             // Null when the selected item is not an Appointment, for example a group header; it is
             // wrapped as is.
-            var appoitment = LongList.SelectedItem as Microsoft.Phone.UserData.Appointment;
+            var appointment = LongList.SelectedItem as Microsoft.Phone.UserData.Appointment;
 
-            App.LongListViewModel.SelectedAppoitment = new AppointmentViewModel() { Appointment = appoitment };
+            App.LongListViewModel.SelectedAppointment = new AppointmentViewModel() { Appointment = appointment };
             var rootFrame = Application.Current.RootVisual as PhoneApplicationFrame;
-            rootFrame.Navigate(new Uri(string.Format("/AppointmentDetail"), UriKind.Relative));
+            rootFrame.Navigate(new Uri("/AppointmentDetail", UriKind.Relative));
 
         }
     }
