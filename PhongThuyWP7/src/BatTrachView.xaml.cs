@@ -43,31 +43,31 @@ namespace PhongThuyWP7
 
             // Each value read from saved state falls back to a default when its key is missing:
             // today for dates, the first direction, and female for gender.
-            DateTime Birthday = DateTime.Now;
+            DateTime namSinh = DateTime.Now;
             object data;
             PhoneApplicationService.Current.State.TryGetValue(StateNames.NamSinh, out data);
             if (data != null)
-                Birthday = (DateTime)data;
+                namSinh = (DateTime)data;
 
-            Son24Huong Huong = DichHoc.Son24Huong.First.Value;
+            Son24Huong huong = DichHoc.Son24Huong.First.Value;
             PhoneApplicationService.Current.State.TryGetValue(StateNames.HuongCua, out data);
             // The saved door direction is the index of one of the input page's 8 directions (Bắc
             // first); direction i covers three of the 24 mountains, its middle one at 3 * i + 1.
             if (data != null)
-                Huong = DichHoc.Son24Huong.ToList()[(int)data * 3 + 1];
+                huong = DichHoc.Son24Huong.ToList()[(int)data * 3 + 1];
 
-            EnumGioiTinh GioiTinh = DichHocLibs.EnumGioiTinh.Nữ;
+            EnumGioiTinh gioiTinh = EnumGioiTinh.Nữ;
             PhoneApplicationService.Current.State.TryGetValue(StateNames.GioiTinh, out data);
             if (data != null)
-                GioiTinh = (DichHocLibs.EnumGioiTinh)data;
+                gioiTinh = (EnumGioiTinh)data;
 
-            DateTime NamXem = DateTime.Now;
+            DateTime namXem = DateTime.Now;
             PhoneApplicationService.Current.State.TryGetValue(StateNames.NamXemPhongThuyBatTrach, out data);
             if (data != null)
-                NamXem = (DateTime)data;
+                namXem = (DateTime)data;
 
             // Runs on every navigation, so the readings always reflect the current saved state.
-            ViewModel.LoadData(Birthday, GioiTinh, Huong, NamXem);
+            ViewModel.LoadData(namSinh, gioiTinh, huong, namXem);
         }
     }
 }

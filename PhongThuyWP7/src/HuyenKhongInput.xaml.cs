@@ -10,7 +10,7 @@ namespace PhongThuyWP7
 {
     public partial class HuyenKhongInput : PhoneApplicationPage
     {
-        #region Contructors
+        #region Constructors
         public HuyenKhongInput()
         {
             InitializeComponent();

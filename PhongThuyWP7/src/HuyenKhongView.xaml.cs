@@ -33,7 +33,7 @@ namespace PhongThuyWP7
         }
         #endregion
 
-        #region Contructors
+        #region Constructors
         public HuyenKhongView()
         {
             InitializeComponent();

@@ -41,20 +41,20 @@ namespace PhongThuyWP7
             }
         }
 
-        private void ApplicationBarMenuItem_Click(object sender, EventArgs e)
+        private void huyenKhong_Click(object sender, EventArgs e)
         {
             // Navigate to the new page
             (Application.Current.RootVisual as PhoneApplicationFrame).Navigate(new Uri("/HuyenKhongInput", UriKind.Relative));
 
         }
 
-        private void ApplicationBarMenuItem_Click_1(object sender, EventArgs e)
+        private void batTrach_Click(object sender, EventArgs e)
         {
             // Navigate to the new page
             (Application.Current.RootVisual as PhoneApplicationFrame).Navigate(new Uri("/BatTrachInput", UriKind.Relative));
         }
 
-        private void ApplicationBarMenuItem_Click_2(object sender, EventArgs e)
+        private void aboutMenu_Click(object sender, EventArgs e)
         {
             (Application.Current.RootVisual as PhoneApplicationFrame).Navigate(new Uri("/About", UriKind.Relative));
         }
